@@ -76,7 +76,7 @@ namespace GarbeVia.BusinessLayer
 					{
 						if(dataContext == null)
 						{
-							dataContext = new GarbeViaEntities();
+							dataContext = new GarbeViaEntities(Settings.EntityFrameworkSqlCeConnectionString);
 						}
 					}
 				}

@@ -20,7 +20,7 @@ namespace GarbeVia.BusinessLayer
         /// </summary>
         public static int IndexOfIEntity(this IEnumerable<IEntity> source, IEntity item)
         {
-            return IndexOf(source, item, result => item.Id);
+            return IndexOf(source, item, result => result.Id);
         }
         
         /// <summary>
@@ -70,7 +70,24 @@ namespace GarbeVia.BusinessLayer
 
         public static int IndexOfIPrincipal(this IEnumerable<IPrincipal> source, IPrincipal item)
         {
-            return IndexOf(source, item, result => item.Id);
+            return IndexOf(source, item, result => result.Id);
+        }
+
+        /// <summary>
+        /// Returns the position of the first element whose key equals the key of item, or -1 when
+        /// there is none.
+        /// </summary>
+        private static int IndexOf<T, TKey>(IEnumerable<T> source, T item, Func<T, TKey> keySelector)
+        {
+            TKey key = keySelector(item);
+            int index = 0;
+            foreach (T element in source)
+            {
+                if (EqualityComparer<TKey>.Default.Equals(keySelector(element), key))
+                    return index;
+                index++;
+            }
+            return -1;
         }
 
         /// <summary>

@@ -1,5 +1,5 @@
 using System;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Windows.Media.Imaging;
 using System.Xml.Serialization;
 using GarbeVia.BusinessLayer.Model;

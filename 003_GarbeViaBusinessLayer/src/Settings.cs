@@ -254,7 +254,7 @@ namespace GarbeVia.BusinessLayer {
             // Cultures are always taken from the settings, overriding whatever the file held.
             loadedOrder.InterfaceCulture = GetDefaultSettings().DefaultInterfaceCulture;
             loadedOrder.GeographicCulture = GetDefaultSettings().DefaultGeographicCulture;
-            var countryLocalization = AppContext.Current.ServicesRepository.GetService<IGeographicService>().GetBetaCountry(loadedOrder.InterfaceCulture, loadedOrder.GeographicCulture);
+            var countryLocalization = AppContext.Current.ServicesRepository.GetService<IGeographicService>().GetBetaCountry(loadedOrder.GeographicCulture, loadedOrder.InterfaceCulture);
             // First() throws when the geographic service returns a country id with no matching
             // row, or when that country has no region.
             loadedOrder.BetaCountry = AppContext.Current.DataContext.BetaCountries.Where(item => item.BetaCountryId == countryLocalization.BetaCountryId).First();

@@ -32,7 +32,7 @@ namespace GarbeVia.BusinessLayer.Calculations
             // Bow-window orders take Area minus SubtractableArea per surface and ignore
             // NegativeSurfaces. Other orders subtract the summed NegativeSurfaces area from the
             // summed positive area instead.
-            if (objednavka.OrderType == OrderTypes.BOWWINDOW)
+            if (objednavka.OrderType == OrderTypes.SimplifiedOrder)
                 roofval = objednavka.PositiveSurfaces.SafeCast<IAreaCalculable>().Sum(shape => shape.Area - shape.SubtractableArea);
             else
                 roofval = objednavka.PositiveSurfaces.SafeCast<IAreaCalculable>().Sum(shape => shape.Area) - objednavka.NegativeSurfaces.SafeCast<IAreaCalculable>().Sum(shape => shape.Area);
@@ -74,7 +74,7 @@ namespace GarbeVia.BusinessLayer.Calculations
                 // Bow-window orders use each gable surface's own first angle rather than the
                 // order's pitch. The cast requires every IGable item to be a RoofBase, and Angles
                 // must hold at least one value.
-                double angle = objednavka.OrderType == OrderTypes.BOWWINDOW ? ((RoofBase)item).Angles[0] : objednavka.RoofAngle;
+                double angle = objednavka.OrderType == OrderTypes.SimplifiedOrder ? ((RoofBase)item).Angles[0] : objednavka.RoofAngle;
                 foreach (SideBase i in item.GableLeftProperty)
                 {
                     double _length = i.Value;
@@ -103,7 +103,7 @@ namespace GarbeVia.BusinessLayer.Calculations
             {
                 // The "as" cast yields null for a non-RoofBase item, so the Angles access then
                 // fails. Every IGable surface must be a RoofBase here too.
-                double angle = objednavka.OrderType == OrderTypes.BOWWINDOW ? ((item as RoofBase).Angles[0]) : objednavka.RoofAngle;
+                double angle = objednavka.OrderType == OrderTypes.SimplifiedOrder ? ((item as RoofBase).Angles[0]) : objednavka.RoofAngle;
                 foreach (SideBase i in item.GableRightProperty)
                 {
                     double _length = i.Value;
@@ -135,7 +135,7 @@ namespace GarbeVia.BusinessLayer.Calculations
         public static double HrebenacKoncovy(Order objednavka)
         {
             double ret;
-            if (objednavka.OrderType != OrderTypes.BOWWINDOW)
+            if (objednavka.OrderType != OrderTypes.SimplifiedOrder)
             {
                 // One end piece per edge segment, less the quantities the customer entered for
                 // items 3.3 and 3.4.
@@ -204,7 +204,7 @@ namespace GarbeVia.BusinessLayer.Calculations
         [CatalogNumber("3.6")]
         public static double HrebenacKrizovyY(Order objednavka)
         {
-            if (objednavka.OrderType != OrderTypes.BOWWINDOW)
+            if (objednavka.OrderType != OrderTypes.SimplifiedOrder)
             {
                 Product res = objednavka.Pricelist.Products.FirstOrDefault(item => item.CatalogNumber == "3.6");
                 if (res == null)
@@ -233,7 +233,7 @@ namespace GarbeVia.BusinessLayer.Calculations
         [CatalogNumber("3.7")]
         public static double HrebenacKrizovyT(Order objednavka)
         {
-            if (objednavka.OrderType != OrderTypes.BOWWINDOW)
+            if (objednavka.OrderType != OrderTypes.SimplifiedOrder)
             {
                 Product res = objednavka.Pricelist.Products.FirstOrDefault(item => item.CatalogNumber == "3.7");
                 if (res == null)
@@ -340,7 +340,7 @@ namespace GarbeVia.BusinessLayer.Calculations
         [CatalogNumber("3.15")]
         public static double HrebenovaUcpavka(Order objednavka)
         {
-            if (objednavka.OrderType != OrderTypes.BOWWINDOW)
+            if (objednavka.OrderType != OrderTypes.SimplifiedOrder)
             {
                 Product res = objednavka.Pricelist.Products.FirstOrDefault(item => item.CatalogNumber == "3.15");
                 if (res == null)
@@ -492,7 +492,7 @@ namespace GarbeVia.BusinessLayer.Calculations
         [CatalogNumber("4.4")]
         public static double TesniciPasUzlabni(Order objednavka)
         {
-            if (objednavka.OrderType != OrderTypes.BOWWINDOW)
+            if (objednavka.OrderType != OrderTypes.SimplifiedOrder)
             {
                 Product res = objednavka.GetProductReferenceByCatalogNumber("4.4");
                 if (res == null)
@@ -561,12 +561,12 @@ namespace GarbeVia.BusinessLayer.Calculations
         public static double TaskaPultovaOkrajovaLeva(Order objednavka)
         {
             // The lookup result is used without a null check, so the order must contain an entry
-            // for 5.4.
-            Product _pultova = objednavka.GetProductReferenceByCatalogNumber("5.4");
+            // for 5.3.
+            Product _pultova = objednavka.GetProductReferenceByCatalogNumber("5.3");
 
             // A bow-window mono-pitch roof with nothing entered still gets one piece. Any entered
             // quantity is returned unchanged.
-            if ((objednavka.OrderType == OrderTypes.BOWWINDOW) && ((objednavka.Roof is PultovaLRoofShape) || (objednavka.Roof is PultovaClassicRoofShape)) && _pultova.UnitCount == 0)
+            if ((objednavka.OrderType == OrderTypes.SimplifiedOrder) && ((objednavka.Roof is PultovaLRoofShape) || (objednavka.Roof is PultovaClassicRoofShape)) && _pultova.UnitCount == 0)
                 return 1;
             else
                 return _pultova.UnitCount;
@@ -578,7 +578,7 @@ namespace GarbeVia.BusinessLayer.Calculations
         {
             Product _pultova = objednavka.GetProductReferenceByCatalogNumber("5.4");
 
-            if ((objednavka.OrderType == OrderTypes.BOWWINDOW) && ((objednavka.Roof is PultovaLRoofShape) || (objednavka.Roof is PultovaClassicRoofShape)) && _pultova.UnitCount == 0)
+            if ((objednavka.OrderType == OrderTypes.SimplifiedOrder) && ((objednavka.Roof is PultovaLRoofShape) || (objednavka.Roof is PultovaClassicRoofShape)) && _pultova.UnitCount == 0)
                 return 1;
             else
                 return _pultova.UnitCount;
@@ -1093,10 +1093,10 @@ namespace GarbeVia.BusinessLayer.Calculations
         {
             // For PLAIN orders in exact mode, only surfaces flagged Foil are counted, at their
             // full Area. Otherwise every positive surface counts as Area minus SubtractableArea.
-            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.PLAIN ?
+            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder ?
                 objednavka.PositiveSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area) :
                 objednavka.PositiveSurfaces.SafeCast<IAreaCalculable>().Sum(item => item.Area - item.SubtractableArea);
-            if (objednavka.OrderType == OrderTypes.PLAIN)
+            if (objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder)
             {
                 // PLAIN orders subtract Foil-flagged negative surfaces whether or not exact mode
                 // is on.
@@ -1113,10 +1113,10 @@ namespace GarbeVia.BusinessLayer.Calculations
         [CatalogNumber("13.2")]
         public static double HydroizolacniFolieTyvek(Order objednavka)
         {
-            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.PLAIN ?
+            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder ?
                 objednavka.PositiveSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area) :
                 objednavka.PositiveSurfaces.SafeCast<IAreaCalculable>().Sum(item => item.Area - item.SubtractableArea);
-            if (objednavka.OrderType == OrderTypes.PLAIN)
+            if (objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder)
             {
                 ret -= objednavka.NegativeSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area);
             }
@@ -1128,10 +1128,10 @@ namespace GarbeVia.BusinessLayer.Calculations
         [CatalogNumber("13.3")]
         public static double HydroizolacniFolieJutaduch115(Order objednavka)
         {
-            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.PLAIN ?
+            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder ?
                 objednavka.PositiveSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area) :
                 objednavka.PositiveSurfaces.SafeCast<IAreaCalculable>().Sum(item => item.Area - item.SubtractableArea);
-            if (objednavka.OrderType == OrderTypes.PLAIN)
+            if (objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder)
             {
                 ret -= objednavka.NegativeSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area);
             }
@@ -1143,10 +1143,10 @@ namespace GarbeVia.BusinessLayer.Calculations
         [CatalogNumber("13.4")]
         public static double HydroizolacniFolieJutaduch135(Order objednavka)
         {
-            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.PLAIN ?
+            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder ?
                 objednavka.PositiveSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area) :
                 objednavka.PositiveSurfaces.SafeCast<IAreaCalculable>().Sum(item => item.Area - item.SubtractableArea);
-            if (objednavka.OrderType == OrderTypes.PLAIN)
+            if (objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder)
             {
                 ret -= objednavka.NegativeSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area);
             }
@@ -1158,10 +1158,10 @@ namespace GarbeVia.BusinessLayer.Calculations
         [CatalogNumber("13.5")]
         public static double HydroizolacniFolieDragofol(Order objednavka)
         {
-            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.PLAIN ?
+            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder ?
                 objednavka.PositiveSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area) :
                 objednavka.PositiveSurfaces.SafeCast<IAreaCalculable>().Sum(item => item.Area - item.SubtractableArea);
-            if (objednavka.OrderType == OrderTypes.PLAIN)
+            if (objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder)
             {
                 ret -= objednavka.NegativeSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area);
             }
@@ -1173,10 +1173,10 @@ namespace GarbeVia.BusinessLayer.Calculations
         [CatalogNumber("13.6")]
         public static double HydroizolacniFolieDeltaFoxx(Order objednavka)
         {
-            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.PLAIN ?
+            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder ?
                 objednavka.PositiveSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area) :
                 objednavka.PositiveSurfaces.SafeCast<IAreaCalculable>().Sum(item => item.Area - item.SubtractableArea);
-            if (objednavka.OrderType == OrderTypes.PLAIN)
+            if (objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder)
             {
                 ret -= objednavka.NegativeSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area);
             }
@@ -1192,7 +1192,7 @@ namespace GarbeVia.BusinessLayer.Calculations
             // exist. The area here ignores negative surfaces and SubtractableArea.
             if (objednavka.GetProductReferenceByCatalogNumber("13.6").UnitCount == 0)
                 return 0;
-            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.PLAIN ?
+            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder ?
                 objednavka.PositiveSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area) :
                 objednavka.PositiveSurfaces.SafeCast<IAreaCalculable>().Sum(item => item.Area);
             // Adds 10% to the area, then counts one unit per 75 of it, rounded up. Example: 200 m²
@@ -1257,10 +1257,10 @@ namespace GarbeVia.BusinessLayer.Calculations
         [CatalogNumber("13.14")]
         public static double HydroizolacniFolieJutaduch115SPaskou(Order objednavka)
         {
-            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.PLAIN ?
+            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder ?
                 objednavka.PositiveSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area) :
                 objednavka.PositiveSurfaces.SafeCast<IAreaCalculable>().Sum(item => item.Area - item.SubtractableArea);
-            if (objednavka.OrderType == OrderTypes.PLAIN)
+            if (objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder)
             {
                 ret -= objednavka.NegativeSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area);
             }
@@ -1272,10 +1272,10 @@ namespace GarbeVia.BusinessLayer.Calculations
         [CatalogNumber("13.15")]
         public static double HydroizolacniFolieJutaduch135SPaskou(Order objednavka)
         {
-            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.PLAIN ?
+            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder ?
                 objednavka.PositiveSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area) :
                 objednavka.PositiveSurfaces.SafeCast<IAreaCalculable>().Sum(item => item.Area - item.SubtractableArea);
-            if (objednavka.OrderType == OrderTypes.PLAIN)
+            if (objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder)
             {
                 ret -= objednavka.NegativeSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area);
             }
@@ -1287,10 +1287,10 @@ namespace GarbeVia.BusinessLayer.Calculations
         [CatalogNumber("13.16")]
         public static double DeltaMaxxPlus(Order objednavka)
         {
-            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.PLAIN ?
+            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder ?
                 objednavka.PositiveSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area) :
                 objednavka.PositiveSurfaces.SafeCast<IAreaCalculable>().Sum(item => item.Area - item.SubtractableArea);
-            if (objednavka.OrderType == OrderTypes.PLAIN)
+            if (objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder)
             {
                 ret -= objednavka.NegativeSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area);
             }
@@ -1302,10 +1302,10 @@ namespace GarbeVia.BusinessLayer.Calculations
         [CatalogNumber("13.17")]
         public static double HydroizolacniFolieSunflexContact(Order objednavka)
         {
-            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.PLAIN ?
+            double ret = CalculateExactFoilConsumption && objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder ?
                 objednavka.PositiveSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area) :
                 objednavka.PositiveSurfaces.SafeCast<IAreaCalculable>().Sum(item => item.Area - item.SubtractableArea);
-            if (objednavka.OrderType == OrderTypes.PLAIN)
+            if (objednavka.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder)
             {
                 ret -= objednavka.NegativeSurfaces.SafeCast<CalculableBase>().FindAll(item => item.Foil == true).SafeCast<IAreaCalculable>().Sum(edge => edge.Area);
             }

@@ -4,10 +4,10 @@ namespace GarbeVia.BusinessLayer.Model
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="BetaOrder")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="BetaOrder")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class BetaOrder : global::System.Data.Objects.DataClasses.EntityObject, IEntity
+    public class BetaOrder : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject, IEntity
     {
         #region Factory Method
         /// <summary>
@@ -31,7 +31,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Guid BetaOrderId
         {
             get
@@ -43,7 +43,7 @@ namespace GarbeVia.BusinessLayer.Model
                 if (_BetaOrderId != value)
                 {
                     ReportPropertyChanging("BetaOrderId");
-                    _BetaOrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _BetaOrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("BetaOrderId");
                 }
             }
@@ -54,17 +54,17 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Byte[] Data
         {
             get
             {
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_Data);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_Data);
             }
             set
             {
                 ReportPropertyChanging("Data");
-                _Data = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Data = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Data");
             }
         }
@@ -73,7 +73,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime LastChange
         {
@@ -84,7 +84,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("LastChange");
-                _LastChange = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LastChange = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("LastChange");
             }
         }

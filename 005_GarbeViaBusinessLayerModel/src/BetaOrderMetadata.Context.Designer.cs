@@ -4,10 +4,10 @@ namespace GarbeVia.BusinessLayer.Model
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="BetaOrderMetadata")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="BetaOrderMetadata")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class BetaOrderMetadata : global::System.Data.Objects.DataClasses.EntityObject, IEntity
+    public class BetaOrderMetadata : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject, IEntity
     {
         #region Factory Method
         /// <summary>
@@ -63,7 +63,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Guid RecordId
         {
             get
@@ -75,7 +75,7 @@ namespace GarbeVia.BusinessLayer.Model
                 if (_RecordId != value)
                 {
                     ReportPropertyChanging("RecordId");
-                    _RecordId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _RecordId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("RecordId");
                 }
             }
@@ -85,7 +85,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid ProjectantId
         {
@@ -96,7 +96,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("ProjectantId");
-                _ProjectantId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ProjectantId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ProjectantId");
             }
         }
@@ -106,7 +106,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Guid BetaRegionId
         {
             get
@@ -116,7 +116,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("BetaRegionId");
-                _BetaRegionId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _BetaRegionId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("BetaRegionId");
             }
         }
@@ -126,7 +126,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Guid BetaCountryId
         {
             get
@@ -136,7 +136,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("BetaCountryId");
-                _BetaCountryId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _BetaCountryId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("BetaCountryId");
             }
         }
@@ -146,7 +146,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Guid UserId
         {
             get
@@ -156,7 +156,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("UserId");
-                _UserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _UserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("UserId");
             }
         }
@@ -166,7 +166,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Guid ProductFamilyId
         {
             get
@@ -176,7 +176,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("ProductFamilyId");
-                _ProductFamilyId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ProductFamilyId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ProductFamilyId");
             }
         }
@@ -186,7 +186,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Guid ProductCategoryId
         {
             get
@@ -196,7 +196,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("ProductCategoryId");
-                _ProductCategoryId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ProductCategoryId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ProductCategoryId");
             }
         }
@@ -206,7 +206,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime DateAdded
         {
             get
@@ -216,7 +216,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("DateAdded");
-                _DateAdded = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DateAdded = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DateAdded");
             }
         }
@@ -226,7 +226,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String OrderNumber
         {
             get
@@ -236,7 +236,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("OrderNumber");
-                _OrderNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _OrderNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("OrderNumber");
             }
         }
@@ -246,7 +246,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String BuildingLocation
         {
             get
@@ -256,7 +256,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("BuildingLocation");
-                _BuildingLocation = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _BuildingLocation = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("BuildingLocation");
             }
         }
@@ -266,7 +266,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Guid BuildingTypeId
         {
             get
@@ -276,7 +276,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("BuildingTypeId");
-                _BuildingTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _BuildingTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("BuildingTypeId");
             }
         }
@@ -285,7 +285,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime LastChange
         {
@@ -296,7 +296,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("LastChange");
-                _LastChange = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LastChange = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("LastChange");
             }
         }
@@ -306,7 +306,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Decimal TotalArea
         {
             get
@@ -316,7 +316,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("TotalArea");
-                _TotalArea = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _TotalArea = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("TotalArea");
             }
         }
@@ -325,7 +325,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid BetaOrderId
         {
@@ -336,7 +336,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("BetaOrderId");
-                _BetaOrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _BetaOrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("BetaOrderId");
             }
         }
@@ -345,7 +345,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean Deleted
         {
@@ -356,7 +356,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("Deleted");
-                _Deleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Deleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Deleted");
             }
         }
@@ -365,7 +365,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CompanyName
         {
@@ -376,7 +376,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("CompanyName");
-                _CompanyName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _CompanyName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("CompanyName");
             }
         }
@@ -386,7 +386,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String Customer
         {
             get
@@ -396,7 +396,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("Customer");
-                _Customer = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Customer = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Customer");
             }
         }
@@ -405,7 +405,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Investor
         {
@@ -416,7 +416,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("Investor");
-                _Investor = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Investor = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Investor");
             }
         }
@@ -425,7 +425,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsPaid
         {
@@ -436,7 +436,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("IsPaid");
-                _IsPaid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IsPaid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IsPaid");
             }
         }

@@ -6,10 +6,10 @@ namespace GarbeVia.BusinessLayer.Model
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="BuildingTypeLocalization")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="BuildingTypeLocalization")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class BuildingTypeLocalization : global::System.Data.Objects.DataClasses.EntityObject
+    public class BuildingTypeLocalization : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -39,7 +39,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid LocalizationId
         {
@@ -52,7 +52,7 @@ namespace GarbeVia.BusinessLayer.Model
                 if (_LocalizationId != value)
                 {
                     this.ReportPropertyChanging("LocalizationId");
-                    _LocalizationId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _LocalizationId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("LocalizationId");
                 }
             }
@@ -62,7 +62,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid BuildingTypeId
         {
@@ -73,7 +73,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 this.ReportPropertyChanging("BuildingTypeId");
-                _BuildingTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _BuildingTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("BuildingTypeId");
             }
         }
@@ -82,7 +82,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid CultureId
         {
@@ -93,7 +93,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 this.ReportPropertyChanging("CultureId");
-                _CultureId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CultureId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("CultureId");
             }
         }
@@ -102,7 +102,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String BuildingTypeName
         {
@@ -113,7 +113,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 this.ReportPropertyChanging("BuildingTypeName");
-                _BuildingTypeName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _BuildingTypeName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("BuildingTypeName");
             }
         }
@@ -122,7 +122,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String BuildingTypeFullName
         {
@@ -133,7 +133,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 this.ReportPropertyChanging("BuildingTypeFullName");
-                _BuildingTypeFullName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _BuildingTypeFullName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("BuildingTypeFullName");
             }
         }
@@ -142,7 +142,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> LastChange
         {
@@ -153,7 +153,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 this.ReportPropertyChanging("LastChange");
-                _LastChange = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LastChange = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("LastChange");
             }
         }
@@ -167,7 +167,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_BuildingTypeLocalizations_BuildingTypeLocalizations", "BuildingType")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_BuildingTypeLocalizations_BuildingTypeLocalizations", "BuildingType")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
@@ -175,11 +175,11 @@ namespace GarbeVia.BusinessLayer.Model
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BuildingType>("GarbeViaModel.FK_BuildingTypeLocalizations_BuildingTypeLocalizations", "BuildingType").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BuildingType>("GarbeViaModel.FK_BuildingTypeLocalizations_BuildingTypeLocalizations", "BuildingType").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BuildingType>("GarbeViaModel.FK_BuildingTypeLocalizations_BuildingTypeLocalizations", "BuildingType").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BuildingType>("GarbeViaModel.FK_BuildingTypeLocalizations_BuildingTypeLocalizations", "BuildingType").Value = value;
             }
         }
         /// <summary>
@@ -187,17 +187,17 @@ namespace GarbeVia.BusinessLayer.Model
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<BuildingType> BuildingTypeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BuildingType> BuildingTypeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BuildingType>("GarbeViaModel.FK_BuildingTypeLocalizations_BuildingTypeLocalizations", "BuildingType");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BuildingType>("GarbeViaModel.FK_BuildingTypeLocalizations_BuildingTypeLocalizations", "BuildingType");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BuildingType>("GarbeViaModel.FK_BuildingTypeLocalizations_BuildingTypeLocalizations", "BuildingType", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BuildingType>("GarbeViaModel.FK_BuildingTypeLocalizations_BuildingTypeLocalizations", "BuildingType", value);
                 }
             }
         }
@@ -205,7 +205,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_BuildingTypeLocalizations_LocalizationCultures", "LocalizationCulture")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_BuildingTypeLocalizations_LocalizationCultures", "LocalizationCulture")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
@@ -213,11 +213,11 @@ namespace GarbeVia.BusinessLayer.Model
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LocalizationCulture>("GarbeViaModel.FK_BuildingTypeLocalizations_LocalizationCultures", "LocalizationCulture").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LocalizationCulture>("GarbeViaModel.FK_BuildingTypeLocalizations_LocalizationCultures", "LocalizationCulture").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LocalizationCulture>("GarbeViaModel.FK_BuildingTypeLocalizations_LocalizationCultures", "LocalizationCulture").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LocalizationCulture>("GarbeViaModel.FK_BuildingTypeLocalizations_LocalizationCultures", "LocalizationCulture").Value = value;
             }
         }
         /// <summary>
@@ -225,17 +225,17 @@ namespace GarbeVia.BusinessLayer.Model
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<LocalizationCulture> LocalizationCultureReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<LocalizationCulture> LocalizationCultureReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LocalizationCulture>("GarbeViaModel.FK_BuildingTypeLocalizations_LocalizationCultures", "LocalizationCulture");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LocalizationCulture>("GarbeViaModel.FK_BuildingTypeLocalizations_LocalizationCultures", "LocalizationCulture");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LocalizationCulture>("GarbeViaModel.FK_BuildingTypeLocalizations_LocalizationCultures", "LocalizationCulture", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LocalizationCulture>("GarbeViaModel.FK_BuildingTypeLocalizations_LocalizationCultures", "LocalizationCulture", value);
                 }
             }
         }

@@ -4,10 +4,10 @@ namespace GarbeVia.BusinessLayer.Model
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="Company")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="Company")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class Company : global::System.Data.Objects.DataClasses.EntityObject, IEntity
+    public class Company : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject, IEntity
     {
         #region Factory Method
         /// <summary>
@@ -35,7 +35,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Guid CompanyId
         {
             get
@@ -53,7 +53,7 @@ namespace GarbeVia.BusinessLayer.Model
                     // record the original value; Changed follows the write.
                     ReportPropertyChanging("CompanyId");
                     // The key is a value type, so any Guid passes, including Guid.Empty.
-                    _CompanyId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _CompanyId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("CompanyId");
                 }
             }
@@ -64,7 +64,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String Name
         {
             get
@@ -78,7 +78,7 @@ namespace GarbeVia.BusinessLayer.Model
                 ReportPropertyChanging("Name");
                 // The false argument makes SetValidValue reject null with a constraint exception,
                 // matching the non-nullable column. An empty string is still accepted.
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Name");
             }
         }
@@ -88,7 +88,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String City
         {
             get
@@ -100,7 +100,7 @@ namespace GarbeVia.BusinessLayer.Model
                 ReportPropertyChanging("City");
                 // The true argument lets null through, matching IsNullable=true on the mapping.
                 // The other optional string properties below follow the same rule.
-                _City = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _City = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("City");
             }
         }
@@ -110,7 +110,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Street
         {
             get
@@ -120,7 +120,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("Street");
-                _Street = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Street = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Street");
             }
         }
@@ -130,7 +130,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String BuildingNumber
         {
             get
@@ -140,7 +140,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("BuildingNumber");
-                _BuildingNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _BuildingNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("BuildingNumber");
             }
         }
@@ -150,7 +150,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String PostalCode
         {
             get
@@ -160,7 +160,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("PostalCode");
-                _PostalCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _PostalCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("PostalCode");
             }
         }
@@ -170,7 +170,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String ICO
         {
             get
@@ -180,7 +180,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("ICO");
-                _ICO = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ICO = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ICO");
             }
         }
@@ -190,7 +190,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String DIC
         {
             get
@@ -200,7 +200,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("DIC");
-                _DIC = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _DIC = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("DIC");
             }
         }
@@ -210,7 +210,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Email
         {
             get
@@ -220,7 +220,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("Email");
-                _Email = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Email = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Email");
             }
         }
@@ -230,7 +230,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Phone
         {
             get
@@ -240,7 +240,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("Phone");
-                _Phone = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Phone = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Phone");
             }
         }
@@ -250,7 +250,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime LastChange
         {
             get
@@ -262,7 +262,7 @@ namespace GarbeVia.BusinessLayer.Model
                 // LastChange is not updated automatically on other property changes; callers must
                 // set it themselves.
                 ReportPropertyChanging("LastChange");
-                _LastChange = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LastChange = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("LastChange");
             }
         }
@@ -272,7 +272,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Boolean Deleted
         {
             get
@@ -284,7 +284,7 @@ namespace GarbeVia.BusinessLayer.Model
                 // Deleted is a plain flag on the row; setting it does not remove the entity from
                 // the context.
                 ReportPropertyChanging("Deleted");
-                _Deleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Deleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Deleted");
             }
         }
@@ -296,24 +296,24 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "CompaniesUsers", "User")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "CompaniesUsers", "User")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<User> Users
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<User> Users
         {
             get
             {
                 // The collection comes from the relationship manager and is the same instance on
                 // each call, so adding to it changes the relationship.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<User>("GarbeViaModel.CompaniesUsers", "User");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<User>("GarbeViaModel.CompaniesUsers", "User");
             }
             set
             {
                 // A null assignment is ignored and leaves the existing collection in place.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<User>("GarbeViaModel.CompaniesUsers", "User", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<User>("GarbeViaModel.CompaniesUsers", "User", value);
                 }
             }
         }

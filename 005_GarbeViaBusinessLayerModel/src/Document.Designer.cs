@@ -4,10 +4,10 @@ namespace GarbeVia.BusinessLayer.Model
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="Document")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="Document")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class Document : global::System.Data.Objects.DataClasses.EntityObject, IEntity
+    public class Document : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject, IEntity
     {
         #region Factory Method
         /// <summary>
@@ -29,7 +29,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Guid DocumentId
         {
             get
@@ -41,7 +41,7 @@ namespace GarbeVia.BusinessLayer.Model
                 if (_DocumentId != value)
                 {
                     ReportPropertyChanging("DocumentId");
-                    _DocumentId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _DocumentId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("DocumentId");
                 }
             }
@@ -52,17 +52,17 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Byte[] Content
         {
             get
             {
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_Content);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_Content);
             }
             set
             {
                 ReportPropertyChanging("Content");
-                _Content = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Content = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Content");
             }
         }
@@ -72,7 +72,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime LastChange
         {
             get
@@ -82,7 +82,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("LastChange");
-                _LastChange = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LastChange = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("LastChange");
             }
         }
@@ -94,21 +94,21 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_Documents_DocumentMetadata", "DocumentMetadata")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_Documents_DocumentMetadata", "DocumentMetadata")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<DocumentMetadata> DocumentMetadata
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<DocumentMetadata> DocumentMetadata
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DocumentMetadata>("GarbeViaModel.FK_Documents_DocumentMetadata", "DocumentMetadata");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DocumentMetadata>("GarbeViaModel.FK_Documents_DocumentMetadata", "DocumentMetadata");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DocumentMetadata>("GarbeViaModel.FK_Documents_DocumentMetadata", "DocumentMetadata", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DocumentMetadata>("GarbeViaModel.FK_Documents_DocumentMetadata", "DocumentMetadata", value);
                 }
             }
         }

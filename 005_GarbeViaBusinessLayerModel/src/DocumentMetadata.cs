@@ -4,10 +4,10 @@ namespace GarbeVia.BusinessLayer.Model
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="DocumentMetadata")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="DocumentMetadata")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class DocumentMetadata : global::System.Data.Objects.DataClasses.EntityObject, IEntity
+    public class DocumentMetadata : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject, IEntity
     {
         #region Factory Method
         /// <summary>
@@ -36,7 +36,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Guid DocumentMetadataId
         {
             get
@@ -50,7 +50,7 @@ namespace GarbeVia.BusinessLayer.Model
                 if (_DocumentMetadataId != value)
                 {
                     ReportPropertyChanging("DocumentMetadataId");
-                    _DocumentMetadataId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _DocumentMetadataId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("DocumentMetadataId");
                 }
             }
@@ -60,7 +60,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Name
         {
@@ -73,7 +73,7 @@ namespace GarbeVia.BusinessLayer.Model
                 ReportPropertyChanging("Name");
                 // Null is rejected with a constraint exception; the name is required even though
                 // an empty string passes.
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Name");
             }
         }
@@ -82,7 +82,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> Length
         {
@@ -95,7 +95,7 @@ namespace GarbeVia.BusinessLayer.Model
                 ReportPropertyChanging("Length");
                 // The nullable overload passes null through, so an unknown length is stored as
                 // null rather than zero.
-                _Length = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Length = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Length");
             }
         }
@@ -105,7 +105,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Guid DocumentId
         {
             get
@@ -117,7 +117,7 @@ namespace GarbeVia.BusinessLayer.Model
                 // This scalar stores the same link as the Document navigation below; assigning
                 // values that point to different documents leaves the entity inconsistent.
                 ReportPropertyChanging("DocumentId");
-                _DocumentId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DocumentId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DocumentId");
             }
         }
@@ -127,7 +127,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime LastChange
         {
             get
@@ -137,7 +137,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("LastChange");
-                _LastChange = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LastChange = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("LastChange");
             }
         }
@@ -146,7 +146,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean Deleted
         {
@@ -157,7 +157,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 ReportPropertyChanging("Deleted");
-                _Deleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Deleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Deleted");
             }
         }
@@ -169,7 +169,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_Documents_DocumentMetadata", "Document")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_Documents_DocumentMetadata", "Document")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
@@ -179,11 +179,11 @@ namespace GarbeVia.BusinessLayer.Model
             {
                 // The getter can return null when the reference has not been loaded or set, even
                 // if DocumentId is populated.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Document>("GarbeViaModel.FK_Documents_DocumentMetadata", "Document").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Document>("GarbeViaModel.FK_Documents_DocumentMetadata", "Document").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Document>("GarbeViaModel.FK_Documents_DocumentMetadata", "Document").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Document>("GarbeViaModel.FK_Documents_DocumentMetadata", "Document").Value = value;
             }
         }
     
@@ -192,18 +192,18 @@ namespace GarbeVia.BusinessLayer.Model
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<Document> DocumentReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Document> DocumentReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Document>("GarbeViaModel.FK_Documents_DocumentMetadata", "Document");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Document>("GarbeViaModel.FK_Documents_DocumentMetadata", "Document");
             }
             set
             {
                 // A null assignment is ignored, unlike the Document setter above.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Document>("GarbeViaModel.FK_Documents_DocumentMetadata", "Document", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Document>("GarbeViaModel.FK_Documents_DocumentMetadata", "Document", value);
                 }
             }
         }

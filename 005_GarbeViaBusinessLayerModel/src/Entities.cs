@@ -8,9 +8,9 @@ namespace GarbeVia.BusinessLayer.Model
     /// No Metadata Documentation available.
     /// </summary>
 	[global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-	[global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="ProductBranchLocalization")]
+	[global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="ProductBranchLocalization")]
 	[global::System.Serializable()]
-	public partial class ProductBranchLocalization : global::System.Data.Objects.DataClasses.EntityObject, IEntity
+	public partial class ProductBranchLocalization : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject, IEntity
 	{
 		#region Factory Method
 		
@@ -46,7 +46,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
 		/// Gets or sets the 'LocalizationId' property's value.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]		public global::System.Guid LocalizationId
 		{
 			get
@@ -71,7 +71,7 @@ namespace GarbeVia.BusinessLayer.Model
 					ReportPropertyChanging("LocalizationId");
 					// For a Guid this returns the value unchanged. The call keeps the setter shape
 					// shared with the string properties.
-					_LocalizationId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+					_LocalizationId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 					ReportPropertyChanged("LocalizationId");
 					OnLocalizationIdChanged();
 				}
@@ -84,7 +84,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
 		/// Gets or sets the 'ProductBranchId' property's value.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]		public global::System.Guid ProductBranchId
 		{
 			get
@@ -97,7 +97,7 @@ namespace GarbeVia.BusinessLayer.Model
 				// still reports a change and still runs both partial hooks.
 				OnProductBranchIdChanging(value);
 				ReportPropertyChanging("ProductBranchId");
-				_ProductBranchId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_ProductBranchId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("ProductBranchId");
 				OnProductBranchIdChanged();
 			}
@@ -109,7 +109,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
 		/// Gets or sets the 'LocalizationCultureId' property's value.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]		public global::System.Guid LocalizationCultureId
 		{
 			get
@@ -122,7 +122,7 @@ namespace GarbeVia.BusinessLayer.Model
 				// same link. Only this scalar is set by the factory.
 				OnLocalizationCultureIdChanging(value);
 				ReportPropertyChanging("LocalizationCultureId");
-				_LocalizationCultureId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_LocalizationCultureId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("LocalizationCultureId");
 				OnLocalizationCultureIdChanged();
 			}
@@ -134,7 +134,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
 		/// Gets or sets the 'ProductBranchName' property's value.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]		public global::System.String ProductBranchName
 		{
 			get
@@ -147,7 +147,7 @@ namespace GarbeVia.BusinessLayer.Model
 				ReportPropertyChanging("ProductBranchName");
 				// The false argument means the value may not be null. SetValidValue throws a
 				// ConstraintException for null, matching IsNullable=false on the attribute above.
-				_ProductBranchName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+				_ProductBranchName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
 				ReportPropertyChanged("ProductBranchName");
 				OnProductBranchNameChanged();
 			}
@@ -159,7 +159,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
 		/// Gets or sets the 'LastChange' property's value.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]		public global::System.DateTime LastChange
 		{
 			get
@@ -170,7 +170,7 @@ namespace GarbeVia.BusinessLayer.Model
 			{
 				OnLastChangeChanging(value);
 				ReportPropertyChanging("LastChange");
-				_LastChange = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_LastChange = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("LastChange");
 				OnLastChangeChanged();
 			}
@@ -186,7 +186,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
 		/// Keine Metadaten-Dokumentation verfügbar.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_ProductBranchLocalizations_ProductBranches", "ProductBranch")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_ProductBranchLocalizations_ProductBranches", "ProductBranch")]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		[global::System.Xml.Serialization.SoapIgnore()]
 		[global::System.Xml.Serialization.XmlIgnore()]
@@ -196,13 +196,13 @@ namespace GarbeVia.BusinessLayer.Model
 			{
 				// Returns null when the related branch hasn't been loaded into the context, even
 				// if ProductBranchId holds a value.
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductBranch>("GarbeViaModel.FK_ProductBranchLocalizations_ProductBranches", "ProductBranch").Value;
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductBranch>("GarbeViaModel.FK_ProductBranchLocalizations_ProductBranches", "ProductBranch").Value;
 			}
 			// Assigning here goes through the relationship manager, not ProductBranchId. Assigning
 			// null removes the link to the branch.
 			set
 			{
-				((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductBranch>("GarbeViaModel.FK_ProductBranchLocalizations_ProductBranches", "ProductBranch").Value = value;
+				((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductBranch>("GarbeViaModel.FK_ProductBranchLocalizations_ProductBranches", "ProductBranch").Value = value;
 			}
 		}
 
@@ -211,11 +211,11 @@ namespace GarbeVia.BusinessLayer.Model
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		[global::System.ComponentModel.Browsable(false)]
-		public global::System.Data.Objects.DataClasses.EntityReference<ProductBranch> ProductBranchReference
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<ProductBranch> ProductBranchReference
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductBranch>("GarbeViaModel.FK_ProductBranchLocalizations_ProductBranches", "ProductBranch");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductBranch>("GarbeViaModel.FK_ProductBranchLocalizations_ProductBranches", "ProductBranch");
 			}
 			set
 			{
@@ -224,7 +224,7 @@ namespace GarbeVia.BusinessLayer.Model
 				// before the entity is tracked by a context.
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ProductBranch>("GarbeViaModel.FK_ProductBranchLocalizations_ProductBranches", "ProductBranch", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ProductBranch>("GarbeViaModel.FK_ProductBranchLocalizations_ProductBranches", "ProductBranch", value);
 				}
 			}
 		}
@@ -232,7 +232,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
 		/// Keine Metadaten-Dokumentation verfügbar.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_ProductBranchLocalizations_LocalizationCultures", "LocalizationCulture")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_ProductBranchLocalizations_LocalizationCultures", "LocalizationCulture")]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		[global::System.Xml.Serialization.SoapIgnore()]
 		[global::System.Xml.Serialization.XmlIgnore()]
@@ -242,11 +242,11 @@ namespace GarbeVia.BusinessLayer.Model
 			{
 				// The relationship and role names in these strings must match the GarbeViaModel
 				// metadata exactly. A mismatch only shows up at run time, when the lookup fails.
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LocalizationCulture>("GarbeViaModel.FK_ProductBranchLocalizations_LocalizationCultures", "LocalizationCulture").Value;
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LocalizationCulture>("GarbeViaModel.FK_ProductBranchLocalizations_LocalizationCultures", "LocalizationCulture").Value;
 			}
 			set
 			{
-				((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LocalizationCulture>("GarbeViaModel.FK_ProductBranchLocalizations_LocalizationCultures", "LocalizationCulture").Value = value;
+				((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LocalizationCulture>("GarbeViaModel.FK_ProductBranchLocalizations_LocalizationCultures", "LocalizationCulture").Value = value;
 			}
 		}
 
@@ -255,18 +255,18 @@ namespace GarbeVia.BusinessLayer.Model
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		[global::System.ComponentModel.Browsable(false)]
-		public global::System.Data.Objects.DataClasses.EntityReference<LocalizationCulture> LocalizationCultureReference
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<LocalizationCulture> LocalizationCultureReference
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LocalizationCulture>("GarbeViaModel.FK_ProductBranchLocalizations_LocalizationCultures", "LocalizationCulture");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LocalizationCulture>("GarbeViaModel.FK_ProductBranchLocalizations_LocalizationCultures", "LocalizationCulture");
 			}
 			set
 			{
 				// Same rule as ProductBranchReference: null is ignored.
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LocalizationCulture>("GarbeViaModel.FK_ProductBranchLocalizations_LocalizationCultures", "LocalizationCulture", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LocalizationCulture>("GarbeViaModel.FK_ProductBranchLocalizations_LocalizationCultures", "LocalizationCulture", value);
 				}
 			}
 		}
@@ -301,9 +301,9 @@ namespace GarbeVia.BusinessLayer.Model
     /// No Metadata Documentation available
 	/// </summary>
 	[global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-	[global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="ProductCategory")]
+	[global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="ProductCategory")]
 	[global::System.Serializable()]
-	public partial class ProductCategory : global::System.Data.Objects.DataClasses.EntityObject
+	public partial class ProductCategory : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
 	{
 		#region Factory Method
 		
@@ -332,7 +332,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.Guid ProductCategoryId
 		{
@@ -348,7 +348,7 @@ namespace GarbeVia.BusinessLayer.Model
 				{
 					OnProductCategoryIdChanging(value);
 					ReportPropertyChanging("ProductCategoryId");
-					_ProductCategoryId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+					_ProductCategoryId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 					ReportPropertyChanged("ProductCategoryId");
 					OnProductCategoryIdChanged();
 				}
@@ -361,7 +361,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.Guid ProductFamilyId
 		{
@@ -373,7 +373,7 @@ namespace GarbeVia.BusinessLayer.Model
 			{
 				OnProductFamilyIdChanging(value);
 				ReportPropertyChanging("ProductFamilyId");
-				_ProductFamilyId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_ProductFamilyId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("ProductFamilyId");
 				OnProductFamilyIdChanged();
 			}
@@ -385,7 +385,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String Name
 		{
@@ -399,7 +399,7 @@ namespace GarbeVia.BusinessLayer.Model
 				ReportPropertyChanging("Name");
 				// The name may not be null: SetValidValue throws a ConstraintException for null
 				// here.
-				_Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+				_Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
 				ReportPropertyChanged("Name");
 				OnNameChanged();
 			}
@@ -411,7 +411,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
 		/// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Nullable<global::System.DateTime> LastChange
 		{
@@ -424,7 +424,7 @@ namespace GarbeVia.BusinessLayer.Model
 				OnLastChangeChanging(value);
 				ReportPropertyChanging("LastChange");
 				// Null is accepted here, since the column is mapped with IsNullable=true.
-				_LastChange = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_LastChange = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("LastChange");
 				OnLastChangeChanged();
 			}
@@ -442,15 +442,15 @@ namespace GarbeVia.BusinessLayer.Model
 		/// </summary>
 		[global::System.Xml.Serialization.XmlIgnore()]
 		[global::System.Xml.Serialization.SoapIgnore()]
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_ProductDisplayCategories_ProductCategories", "ProductDisplayCategory")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_ProductDisplayCategories_ProductCategories", "ProductDisplayCategory")]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		public global::System.Data.Objects.DataClasses.EntityCollection<ProductDisplayCategory> ProductDisplayCategories
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ProductDisplayCategory> ProductDisplayCategories
 		{
 			get
 			{
 				// This collection holds only the display categories loaded into the context so
 				// far. An empty collection doesn't prove that none exist.
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ProductDisplayCategory>("GarbeViaModel.FK_ProductDisplayCategories_ProductCategories", "ProductDisplayCategory");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ProductDisplayCategory>("GarbeViaModel.FK_ProductDisplayCategories_ProductCategories", "ProductDisplayCategory");
 			}
 			set
 			{
@@ -458,7 +458,7 @@ namespace GarbeVia.BusinessLayer.Model
 				// InitializeRelatedCollection, which is meant for deserialized graphs.
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ProductDisplayCategory>("GarbeViaModel.FK_ProductDisplayCategories_ProductCategories", "ProductDisplayCategory", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ProductDisplayCategory>("GarbeViaModel.FK_ProductDisplayCategories_ProductCategories", "ProductDisplayCategory", value);
 				}
 			}
 		}
@@ -466,7 +466,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
         /// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "ProductFamilies_ProductCategories", "ProductFamily")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "ProductFamilies_ProductCategories", "ProductFamily")]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		[global::System.Xml.Serialization.SoapIgnore()]
 		[global::System.Xml.Serialization.XmlIgnore()]
@@ -476,11 +476,11 @@ namespace GarbeVia.BusinessLayer.Model
 			{
 				// This relationship name has no FK_ prefix, unlike the others. It must still match
 				// the name in the model and in ProductFamily.ProductCategories.
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductFamily>("GarbeViaModel.ProductFamilies_ProductCategories", "ProductFamily").Value;
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductFamily>("GarbeViaModel.ProductFamilies_ProductCategories", "ProductFamily").Value;
 			}
 			set
 			{
-				((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductFamily>("GarbeViaModel.ProductFamilies_ProductCategories", "ProductFamily").Value = value;
+				((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductFamily>("GarbeViaModel.ProductFamilies_ProductCategories", "ProductFamily").Value = value;
 			}
 		}
 
@@ -489,18 +489,18 @@ namespace GarbeVia.BusinessLayer.Model
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		[global::System.ComponentModel.Browsable(false)]
-		public global::System.Data.Objects.DataClasses.EntityReference<ProductFamily> ProductFamilyReference
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<ProductFamily> ProductFamilyReference
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductFamily>("GarbeViaModel.ProductFamilies_ProductCategories", "ProductFamily");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductFamily>("GarbeViaModel.ProductFamilies_ProductCategories", "ProductFamily");
 			}
 			set
 			{
 				// Null is ignored, so the family reference already held is kept.
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ProductFamily>("GarbeViaModel.ProductFamilies_ProductCategories", "ProductFamily", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ProductFamily>("GarbeViaModel.ProductFamilies_ProductCategories", "ProductFamily", value);
 				}
 			}
 		}
@@ -512,9 +512,9 @@ namespace GarbeVia.BusinessLayer.Model
     /// No Metadata Documentation available.
 	/// </summary>
 	[global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-	[global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="ProductDisplayCategory")]
+	[global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="ProductDisplayCategory")]
 	[global::System.Serializable()]
-	public partial class ProductDisplayCategory : global::System.Data.Objects.DataClasses.EntityObject
+	public partial class ProductDisplayCategory : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
 	{
 		#region Factory Method
 		
@@ -543,7 +543,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
         /// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.Guid DisplayCategoryId
 		{
@@ -558,7 +558,7 @@ namespace GarbeVia.BusinessLayer.Model
 				{
 					OnDisplayCategoryIdChanging(value);
 					ReportPropertyChanging("DisplayCategoryId");
-					_DisplayCategoryId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+					_DisplayCategoryId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 					ReportPropertyChanged("DisplayCategoryId");
 					OnDisplayCategoryIdChanged();
 				}
@@ -571,7 +571,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
         /// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.Guid ProductCategoryId
 		{
@@ -583,7 +583,7 @@ namespace GarbeVia.BusinessLayer.Model
 			{
 				OnProductCategoryIdChanging(value);
 				ReportPropertyChanging("ProductCategoryId");
-				_ProductCategoryId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_ProductCategoryId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("ProductCategoryId");
 				OnProductCategoryIdChanged();
 			}
@@ -595,7 +595,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
         /// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String CategoryColorHexString
 		{
@@ -609,7 +609,7 @@ namespace GarbeVia.BusinessLayer.Model
 				ReportPropertyChanging("CategoryColorHexString");
 				// False means the value may not be null. Null throws, while an empty or malformed
 				// colour string passes.
-				_CategoryColorHexString = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+				_CategoryColorHexString = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
 				ReportPropertyChanged("CategoryColorHexString");
 				OnCategoryColorHexStringChanged();
 			}
@@ -621,7 +621,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
         /// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Nullable<global::System.DateTime> LastChange
 		{
@@ -633,7 +633,7 @@ namespace GarbeVia.BusinessLayer.Model
 			{
 				OnLastChangeChanging(value);
 				ReportPropertyChanging("LastChange");
-				_LastChange = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_LastChange = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("LastChange");
 				OnLastChangeChanged();
 			}
@@ -650,7 +650,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// </summary>
 		[global::System.Xml.Serialization.XmlIgnore()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_ProductDisplayCategories_ProductCategories", "ProductCategory")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_ProductDisplayCategories_ProductCategories", "ProductCategory")]
 		[global::System.Xml.Serialization.SoapIgnore()]
 		public ProductCategory ProductCategory
 		{
@@ -658,11 +658,11 @@ namespace GarbeVia.BusinessLayer.Model
 			{
 				// Returns null while the parent category isn't loaded, even though
 				// ProductCategoryId is always set.
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductCategory>("GarbeViaModel.FK_ProductDisplayCategories_ProductCategories", "ProductCategory").Value;
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductCategory>("GarbeViaModel.FK_ProductDisplayCategories_ProductCategories", "ProductCategory").Value;
 			}
 			set
 			{
-				((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductCategory>("GarbeViaModel.FK_ProductDisplayCategories_ProductCategories", "ProductCategory").Value = value;
+				((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductCategory>("GarbeViaModel.FK_ProductDisplayCategories_ProductCategories", "ProductCategory").Value = value;
 			}
 		}
 
@@ -671,17 +671,17 @@ namespace GarbeVia.BusinessLayer.Model
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		[global::System.ComponentModel.Browsable(false)]
-		public global::System.Data.Objects.DataClasses.EntityReference<ProductCategory> ProductCategoryReference
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<ProductCategory> ProductCategoryReference
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductCategory>("GarbeViaModel.FK_ProductDisplayCategories_ProductCategories", "ProductCategory");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductCategory>("GarbeViaModel.FK_ProductDisplayCategories_ProductCategories", "ProductCategory");
 			}
 			set
 			{
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ProductCategory>("GarbeViaModel.FK_ProductDisplayCategories_ProductCategories", "ProductCategory", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ProductCategory>("GarbeViaModel.FK_ProductDisplayCategories_ProductCategories", "ProductCategory", value);
 				}
 			}
 		}
@@ -689,24 +689,24 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
         /// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_ProductDisplayCategoriesLocalizations_ProductDisplayCategories", "ProductDisplayCategoriesLocalization")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_ProductDisplayCategoriesLocalizations_ProductDisplayCategories", "ProductDisplayCategoriesLocalization")]
 		[global::System.Xml.Serialization.XmlIgnore()]
 		[global::System.Xml.Serialization.SoapIgnore()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		public global::System.Data.Objects.DataClasses.EntityCollection<ProductDisplayCategoriesLocalization> ProductDisplayCategoriesLocalizations
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ProductDisplayCategoriesLocalization> ProductDisplayCategoriesLocalizations
 		{
 			get
 			{
 				// These localizations and the Prices below are serialized with the data contract
 				// but skipped by the XML and SOAP serializers. IsReference on the class lets the
 				// back references serialize without looping.
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ProductDisplayCategoriesLocalization>("GarbeViaModel.FK_ProductDisplayCategoriesLocalizations_ProductDisplayCategories", "ProductDisplayCategoriesLocalization");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ProductDisplayCategoriesLocalization>("GarbeViaModel.FK_ProductDisplayCategoriesLocalizations_ProductDisplayCategories", "ProductDisplayCategoriesLocalization");
 			}
 			set
 			{
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ProductDisplayCategoriesLocalization>("GarbeViaModel.FK_ProductDisplayCategoriesLocalizations_ProductDisplayCategories", "ProductDisplayCategoriesLocalization", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ProductDisplayCategoriesLocalization>("GarbeViaModel.FK_ProductDisplayCategoriesLocalizations_ProductDisplayCategories", "ProductDisplayCategoriesLocalization", value);
 				}
 			}
 		}
@@ -717,21 +717,21 @@ namespace GarbeVia.BusinessLayer.Model
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		[global::System.Xml.Serialization.SoapIgnore()]
 		[global::System.Xml.Serialization.XmlIgnore()]
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "ProductDisplayCategories_Prices", "Price")]
-		public global::System.Data.Objects.DataClasses.EntityCollection<Price> Prices
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "ProductDisplayCategories_Prices", "Price")]
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Price> Prices
 		{
 			get
 			{
 				// Holds only the prices loaded so far. The relationship name has no FK_ prefix and
 				// must match the model as written.
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Price>("GarbeViaModel.ProductDisplayCategories_Prices", "Price");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Price>("GarbeViaModel.ProductDisplayCategories_Prices", "Price");
 			}
 			set
 			{
 				// Null is ignored, so the existing price collection is kept.
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Price>("GarbeViaModel.ProductDisplayCategories_Prices", "Price", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Price>("GarbeViaModel.ProductDisplayCategories_Prices", "Price", value);
 				}
 			}
 		}
@@ -743,9 +743,9 @@ namespace GarbeVia.BusinessLayer.Model
     /// No Metadata Documentation available.
 	/// </summary>
 	[global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-	[global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="ProductFamily")]
+	[global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="ProductFamily")]
 	[global::System.Serializable()]
-	public partial class ProductFamily : global::System.Data.Objects.DataClasses.EntityObject
+	public partial class ProductFamily : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
 	{
 		#region Factory Method
 		
@@ -771,7 +771,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
         /// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.Guid ProductFamilyId
 		{
@@ -786,7 +786,7 @@ namespace GarbeVia.BusinessLayer.Model
 				{
 					OnProductFamilyIdChanging(value);
 					ReportPropertyChanging("ProductFamilyId");
-					_ProductFamilyId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+					_ProductFamilyId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 					ReportPropertyChanged("ProductFamilyId");
 					OnProductFamilyIdChanged();
 				}
@@ -799,7 +799,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
         /// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String Name
 		{
@@ -812,7 +812,7 @@ namespace GarbeVia.BusinessLayer.Model
 				OnNameChanging(value);
 				ReportPropertyChanging("Name");
 				// A null name throws a ConstraintException from SetValidValue.
-				_Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+				_Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
 				ReportPropertyChanged("Name");
 				OnNameChanged();
 			}
@@ -824,7 +824,7 @@ namespace GarbeVia.BusinessLayer.Model
 		/// <summary>
         /// No Metadata Documentation available.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Nullable<global::System.DateTime> LastChange
 		{
@@ -836,7 +836,7 @@ namespace GarbeVia.BusinessLayer.Model
 			{
 				OnLastChangeChanging(value);
 				ReportPropertyChanging("LastChange");
-				_LastChange = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_LastChange = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("LastChange");
 				OnLastChangeChanged();
 			}
@@ -854,21 +854,21 @@ namespace GarbeVia.BusinessLayer.Model
 		[global::System.Xml.Serialization.XmlIgnore()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		[global::System.Xml.Serialization.SoapIgnore()]
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "ProductFamilies_ProductCategories", "ProductCategory")]
-		public global::System.Data.Objects.DataClasses.EntityCollection<ProductCategory> ProductCategories
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "ProductFamilies_ProductCategories", "ProductCategory")]
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ProductCategory> ProductCategories
 		{
 			get
 			{
 				// Both ends of ProductFamilies_ProductCategories are mapped, so a family and its
 				// categories refer to each other. Data contract serialization of this cycle relies
 				// on IsReference=true on both classes.
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ProductCategory>("GarbeViaModel.ProductFamilies_ProductCategories", "ProductCategory");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ProductCategory>("GarbeViaModel.ProductFamilies_ProductCategories", "ProductCategory");
 			}
 			set
 			{
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ProductCategory>("GarbeViaModel.ProductFamilies_ProductCategories", "ProductCategory", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ProductCategory>("GarbeViaModel.ProductFamilies_ProductCategories", "ProductCategory", value);
 				}
 			}
 		}

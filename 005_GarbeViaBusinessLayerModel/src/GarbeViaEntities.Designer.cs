@@ -5,7 +5,7 @@ namespace GarbeVia.BusinessLayer.Model {
     /// <summary>
     /// There are no comments for GarbeViaEntities in the schema.
     /// </summary>
-    public partial class GarbeViaEntities : global::System.Data.Objects.ObjectContext {
+    public partial class GarbeViaEntities : global::System.Data.Entity.Core.Objects.ObjectContext {
         /// <summary>
         /// Initializes a new GarbeViaEntities object using the connection string found in the 'GarbeViaEntities' section of the application configuration file.
         /// </summary>
@@ -27,7 +27,7 @@ namespace GarbeVia.BusinessLayer.Model {
         /// <summary>
         /// Initialize a new GarbeViaEntities object.
         /// </summary>
-        public GarbeViaEntities(global::System.Data.EntityClient.EntityConnection connection) : 
+        public GarbeViaEntities(global::System.Data.Entity.Core.EntityClient.EntityConnection connection) : 
                 base(connection, "GarbeViaEntities") {
             this.ContextOptions.LazyLoadingEnabled = true;
             OnContextCreated();
@@ -37,7 +37,7 @@ namespace GarbeVia.BusinessLayer.Model {
         /// <summary>
         /// There are no comments for BetaCountries in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BetaCountry> BetaCountries {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BetaCountry> BetaCountries {
             get {
                 if ((_BetaCountries == null)) {
                     _BetaCountries = base.CreateObjectSet<BetaCountry>("BetaCountries");
@@ -45,11 +45,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _BetaCountries;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BetaCountry> _BetaCountries;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BetaCountry> _BetaCountries;
         /// <summary>
         /// There are no comments for BetaCountryLocalizations in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BetaCountryLocalization> BetaCountryLocalizations {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BetaCountryLocalization> BetaCountryLocalizations {
             get {
                 if ((_BetaCountryLocalizations == null)) {
                     _BetaCountryLocalizations = base.CreateObjectSet<BetaCountryLocalization>("BetaCountryLocalizations");
@@ -57,11 +57,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _BetaCountryLocalizations;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BetaCountryLocalization> _BetaCountryLocalizations;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BetaCountryLocalization> _BetaCountryLocalizations;
         /// <summary>
         /// There are no comments for BetaOrders in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BetaOrder> BetaOrders {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BetaOrder> BetaOrders {
             get {
                 if ((_BetaOrders == null)) {
                     _BetaOrders = base.CreateObjectSet<BetaOrder>("BetaOrders");
@@ -69,12 +69,12 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _BetaOrders;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BetaOrder> _BetaOrders;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BetaOrder> _BetaOrders;
 
         /// <summary>
         /// There are no comments for BetaRegionalManagers in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BetaRegionalManager> BetaRegionalManagers {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BetaRegionalManager> BetaRegionalManagers {
             get {
                 if ((_BetaRegionalManagers == null)) {
                     _BetaRegionalManagers = base.CreateObjectSet<BetaRegionalManager>("BetaRegionalManagers");
@@ -82,11 +82,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _BetaRegionalManagers;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BetaRegionalManager> _BetaRegionalManagers;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BetaRegionalManager> _BetaRegionalManagers;
         /// <summary>
         /// There are no comments for BetaRegionLocalizations in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BetaRegionLocalization> BetaRegionLocalizations {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BetaRegionLocalization> BetaRegionLocalizations {
             get {
                 if ((_BetaRegionLocalizations == null)) {
                     _BetaRegionLocalizations = base.CreateObjectSet<BetaRegionLocalization>("BetaRegionLocalizations");
@@ -94,11 +94,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _BetaRegionLocalizations;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BetaRegionLocalization> _BetaRegionLocalizations;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BetaRegionLocalization> _BetaRegionLocalizations;
         /// <summary>
         /// There are no comments for BetaRegions in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BetaRegion> BetaRegions {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BetaRegion> BetaRegions {
             get {
                 if ((_BetaRegions == null)) {
                     _BetaRegions = base.CreateObjectSet<BetaRegion>("BetaRegions");
@@ -106,11 +106,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _BetaRegions;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BetaRegion> _BetaRegions;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BetaRegion> _BetaRegions;
         /// <summary>
         /// There are no comments for BuildingTypeLocalizations in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BuildingTypeLocalization> BuildingTypeLocalizations {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BuildingTypeLocalization> BuildingTypeLocalizations {
             get {
                 if ((_BuildingTypeLocalizations == null)) {
                     _BuildingTypeLocalizations = base.CreateObjectSet<BuildingTypeLocalization>("BuildingTypeLocalizations");
@@ -118,11 +118,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _BuildingTypeLocalizations;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BuildingTypeLocalization> _BuildingTypeLocalizations;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BuildingTypeLocalization> _BuildingTypeLocalizations;
         /// <summary>
         /// There are no comments for BuildingTypes in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BuildingType> BuildingTypes {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BuildingType> BuildingTypes {
             get {
                 if ((_BuildingTypes == null)) {
                     _BuildingTypes = base.CreateObjectSet<BuildingType>("BuildingTypes");
@@ -130,11 +130,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _BuildingTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BuildingType> _BuildingTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BuildingType> _BuildingTypes;
         /// <summary>
         /// There are no comments for Companies in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<Company> Companies {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Company> Companies {
             get {
                 if ((_Companies == null)) {
                     _Companies = base.CreateObjectSet<Company>("Companies");
@@ -142,11 +142,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _Companies;
             }
         }
-        private global::System.Data.Objects.ObjectSet<Company> _Companies;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Company> _Companies;
         /// <summary>
         /// There are no comments for DocumentMetadata in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<DocumentMetadata> DocumentMetadata {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<DocumentMetadata> DocumentMetadata {
             get {
                 if ((_DocumentMetadata == null)) {
                     _DocumentMetadata = base.CreateObjectSet<DocumentMetadata>("DocumentMetadata");
@@ -154,11 +154,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _DocumentMetadata;
             }
         }
-        private global::System.Data.Objects.ObjectSet<DocumentMetadata> _DocumentMetadata;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<DocumentMetadata> _DocumentMetadata;
         /// <summary>
         /// There are no comments for Documents in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<Document> Documents {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Document> Documents {
             get {
                 if ((_Documents == null)) {
                     _Documents = base.CreateObjectSet<Document>("Documents");
@@ -166,11 +166,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _Documents;
             }
         }
-        private global::System.Data.Objects.ObjectSet<Document> _Documents;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Document> _Documents;
         /// <summary>
         /// There are no comments for LocalizationCountries in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<LocalizationCountry> LocalizationCountries {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<LocalizationCountry> LocalizationCountries {
             get {
                 if ((_LocalizationCountries == null)) {
                     _LocalizationCountries = base.CreateObjectSet<LocalizationCountry>("LocalizationCountries");
@@ -178,11 +178,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _LocalizationCountries;
             }
         }
-        private global::System.Data.Objects.ObjectSet<LocalizationCountry> _LocalizationCountries;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<LocalizationCountry> _LocalizationCountries;
         /// <summary>
         /// There are no comments for PriceRows in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<PriceRow> PriceRows {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<PriceRow> PriceRows {
             get {
                 if ((_PriceRows == null)) {
                     _PriceRows = base.CreateObjectSet<PriceRow>("PriceRows");
@@ -190,12 +190,12 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _PriceRows;
             }
         }
-        private global::System.Data.Objects.ObjectSet<PriceRow> _PriceRows;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<PriceRow> _PriceRows;
 
         /// <summary>
         /// There are no comments for ProductBranches in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ProductBranch> ProductBranches {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ProductBranch> ProductBranches {
             get {
                 if ((_ProductBranches == null)) {
                     _ProductBranches = base.CreateObjectSet<ProductBranch>("ProductBranches");
@@ -203,11 +203,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _ProductBranches;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ProductBranch> _ProductBranches;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ProductBranch> _ProductBranches;
         /// <summary>
         /// There are no comments for ProductBranchLocalizations in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ProductBranchLocalization> ProductBranchLocalizations {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ProductBranchLocalization> ProductBranchLocalizations {
             get {
                 if ((_ProductBranchLocalizations == null)) {
                     _ProductBranchLocalizations = base.CreateObjectSet<ProductBranchLocalization>("ProductBranchLocalizations");
@@ -215,11 +215,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _ProductBranchLocalizations;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ProductBranchLocalization> _ProductBranchLocalizations;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ProductBranchLocalization> _ProductBranchLocalizations;
         /// <summary>
         /// There are no comments for ProductCategories in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ProductCategory> ProductCategories {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ProductCategory> ProductCategories {
             get {
                 if ((_ProductCategories == null)) {
                     _ProductCategories = base.CreateObjectSet<ProductCategory>("ProductCategories");
@@ -227,11 +227,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _ProductCategories;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ProductCategory> _ProductCategories;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ProductCategory> _ProductCategories;
         /// <summary>
         /// There are no comments for ProductDisplayCategories in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ProductDisplayCategory> ProductDisplayCategories {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ProductDisplayCategory> ProductDisplayCategories {
             get {
                 if ((_ProductDisplayCategories == null)) {
                     _ProductDisplayCategories = base.CreateObjectSet<ProductDisplayCategory>("ProductDisplayCategories");
@@ -239,11 +239,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _ProductDisplayCategories;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ProductDisplayCategory> _ProductDisplayCategories;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ProductDisplayCategory> _ProductDisplayCategories;
         /// <summary>
         /// There are no comments for ProductDisplayCategoriesLocalizations in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ProductDisplayCategoriesLocalization> ProductDisplayCategoriesLocalizations {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ProductDisplayCategoriesLocalization> ProductDisplayCategoriesLocalizations {
             get {
                 if ((_ProductDisplayCategoriesLocalizations == null)) {
                     _ProductDisplayCategoriesLocalizations = base.CreateObjectSet<ProductDisplayCategoriesLocalization>("ProductDisplayCategoriesLocalizations");
@@ -251,12 +251,12 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _ProductDisplayCategoriesLocalizations;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ProductDisplayCategoriesLocalization> _ProductDisplayCategoriesLocalizations;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ProductDisplayCategoriesLocalization> _ProductDisplayCategoriesLocalizations;
 
         /// <summary>
         /// There are no comments for ProductFamilies in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ProductFamily> ProductFamilies {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ProductFamily> ProductFamilies {
             get {
                 if ((_ProductFamilies == null)) {
                     _ProductFamilies = base.CreateObjectSet<ProductFamily>("ProductFamilies");
@@ -264,11 +264,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _ProductFamilies;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ProductFamily> _ProductFamilies;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ProductFamily> _ProductFamilies;
         /// <summary>
         /// There are no comments for ProductLocalizations in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ProductLocalization> ProductLocalizations {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ProductLocalization> ProductLocalizations {
             get {
                 if ((_ProductLocalizations == null)) {
                     _ProductLocalizations = base.CreateObjectSet<ProductLocalization>("ProductLocalizations");
@@ -276,11 +276,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _ProductLocalizations;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ProductLocalization> _ProductLocalizations;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ProductLocalization> _ProductLocalizations;
         /// <summary>
         /// There are no comments for Projectants in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<Projectant> Projectants {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Projectant> Projectants {
             get {
                 if ((_Projectants == null)) {
                     _Projectants = base.CreateObjectSet<Projectant>("Projectants");
@@ -288,12 +288,12 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _Projectants;
             }
         }
-        private global::System.Data.Objects.ObjectSet<Projectant> _Projectants;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Projectant> _Projectants;
 
         /// <summary>
         /// There are no comments for Users in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<User> Users {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<User> Users {
             get {
                 if ((_Users == null)) {
                     _Users = base.CreateObjectSet<User>("Users");
@@ -301,12 +301,12 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _Users;
             }
         }
-        private global::System.Data.Objects.ObjectSet<User> _Users;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<User> _Users;
 
         /// <summary>
         /// There are no comments for Products in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<Product> Products {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Product> Products {
             get {
                 if ((_Products == null)) {
                     _Products = base.CreateObjectSet<Product>("Products");
@@ -314,11 +314,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _Products;
             }
         }
-        private global::System.Data.Objects.ObjectSet<Product> _Products;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Product> _Products;
         /// <summary>
         /// There are no comments for LocalizationCultures in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<LocalizationCulture> LocalizationCultures {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<LocalizationCulture> LocalizationCultures {
             get {
                 if ((_LocalizationCultures == null)) {
                     _LocalizationCultures = base.CreateObjectSet<LocalizationCulture>("LocalizationCultures");
@@ -326,11 +326,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _LocalizationCultures;
             }
         }
-        private global::System.Data.Objects.ObjectSet<LocalizationCulture> _LocalizationCultures;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<LocalizationCulture> _LocalizationCultures;
         /// <summary>
         /// There are no comments for Pricelists in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<Pricelist> Pricelists {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Pricelist> Pricelists {
             get {
                 if ((_Pricelists == null)) {
                     _Pricelists = base.CreateObjectSet<Pricelist>("Pricelists");
@@ -338,11 +338,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _Pricelists;
             }
         }
-        private global::System.Data.Objects.ObjectSet<Pricelist> _Pricelists;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Pricelist> _Pricelists;
         /// <summary>
         /// There are no comments for Prices in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<Price> Prices {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Price> Prices {
             get {
                 if ((_Prices == null)) {
                     _Prices = base.CreateObjectSet<Price>("Prices");
@@ -350,11 +350,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _Prices;
             }
         }
-        private global::System.Data.Objects.ObjectSet<Price> _Prices;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Price> _Prices;
         /// <summary>
         /// There are no comments for BetaOrderMetadatas in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BetaOrderMetadata> BetaOrderMetadatas {
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BetaOrderMetadata> BetaOrderMetadatas {
             get {
                 if ((_BetaOrderMetadatas == null)) {
                     _BetaOrderMetadatas = base.CreateObjectSet<BetaOrderMetadata>("BetaOrderMetadatas");
@@ -362,11 +362,11 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _BetaOrderMetadatas;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BetaOrderMetadata> _BetaOrderMetadatas;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BetaOrderMetadata> _BetaOrderMetadatas;
         /// <summary>
         /// There are no comments for BetaImages in the schema.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BetaImage> BetaImages
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BetaImage> BetaImages
         {
             get
             {
@@ -377,7 +377,7 @@ namespace GarbeVia.BusinessLayer.Model {
                 return _BetaImages;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BetaImage> _BetaImages;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BetaImage> _BetaImages;
 
         #endregion
         #region AddTo Methods

@@ -6,10 +6,10 @@ namespace GarbeVia.BusinessLayer.Model
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="LocalizationCountry")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="LocalizationCountry")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class LocalizationCountry : global::System.Data.Objects.DataClasses.EntityObject
+    public class LocalizationCountry : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -35,7 +35,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid LocalizationCountryId
         {
@@ -48,7 +48,7 @@ namespace GarbeVia.BusinessLayer.Model
                 if (_LocalizationCountryId != value)
                 {
                     this.ReportPropertyChanging("LocalizationCountryId");
-                    _LocalizationCountryId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _LocalizationCountryId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("LocalizationCountryId");
                 }
             }
@@ -58,7 +58,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid BetaCountryId
         {
@@ -69,7 +69,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 this.ReportPropertyChanging("BetaCountryId");
-                _BetaCountryId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _BetaCountryId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("BetaCountryId");
             }
         }
@@ -78,7 +78,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid LocalizationCultreId
         {
@@ -89,7 +89,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 this.ReportPropertyChanging("LocalizationCultreId");
-                _LocalizationCultreId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LocalizationCultreId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("LocalizationCultreId");
             }
         }
@@ -98,7 +98,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> LastChange
         {
@@ -109,7 +109,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 this.ReportPropertyChanging("LastChange");
-                _LastChange = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LastChange = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("LastChange");
             }
         }
@@ -123,7 +123,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_LocalizationCountries_BetaCountries", "BetaCountry")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_LocalizationCountries_BetaCountries", "BetaCountry")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
@@ -131,11 +131,11 @@ namespace GarbeVia.BusinessLayer.Model
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BetaCountry>("GarbeViaModel.FK_LocalizationCountries_BetaCountries", "BetaCountry").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BetaCountry>("GarbeViaModel.FK_LocalizationCountries_BetaCountries", "BetaCountry").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BetaCountry>("GarbeViaModel.FK_LocalizationCountries_BetaCountries", "BetaCountry").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BetaCountry>("GarbeViaModel.FK_LocalizationCountries_BetaCountries", "BetaCountry").Value = value;
             }
         }
         /// <summary>
@@ -143,17 +143,17 @@ namespace GarbeVia.BusinessLayer.Model
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<BetaCountry> BetaCountryReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BetaCountry> BetaCountryReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BetaCountry>("GarbeViaModel.FK_LocalizationCountries_BetaCountries", "BetaCountry");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BetaCountry>("GarbeViaModel.FK_LocalizationCountries_BetaCountries", "BetaCountry");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BetaCountry>("GarbeViaModel.FK_LocalizationCountries_BetaCountries", "BetaCountry", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BetaCountry>("GarbeViaModel.FK_LocalizationCountries_BetaCountries", "BetaCountry", value);
                 }
             }
         }
@@ -161,7 +161,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_LocalizationCountries_LocalizationCultures", "LocalizationCulture")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_LocalizationCountries_LocalizationCultures", "LocalizationCulture")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
@@ -169,11 +169,11 @@ namespace GarbeVia.BusinessLayer.Model
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LocalizationCulture>("GarbeViaModel.FK_LocalizationCountries_LocalizationCultures", "LocalizationCulture").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LocalizationCulture>("GarbeViaModel.FK_LocalizationCountries_LocalizationCultures", "LocalizationCulture").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LocalizationCulture>("GarbeViaModel.FK_LocalizationCountries_LocalizationCultures", "LocalizationCulture").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LocalizationCulture>("GarbeViaModel.FK_LocalizationCountries_LocalizationCultures", "LocalizationCulture").Value = value;
             }
         }
         /// <summary>
@@ -181,17 +181,17 @@ namespace GarbeVia.BusinessLayer.Model
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<LocalizationCulture> LocalizationCultureReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<LocalizationCulture> LocalizationCultureReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LocalizationCulture>("GarbeViaModel.FK_LocalizationCountries_LocalizationCultures", "LocalizationCulture");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LocalizationCulture>("GarbeViaModel.FK_LocalizationCountries_LocalizationCultures", "LocalizationCulture");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LocalizationCulture>("GarbeViaModel.FK_LocalizationCountries_LocalizationCultures", "LocalizationCulture", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LocalizationCulture>("GarbeViaModel.FK_LocalizationCountries_LocalizationCultures", "LocalizationCulture", value);
                 }
             }
         }

@@ -6,10 +6,10 @@ namespace GarbeVia.BusinessLayer.Model
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="LocalizationCulture")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GarbeViaModel", Name="LocalizationCulture")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class LocalizationCulture : global::System.Data.Objects.DataClasses.EntityObject, IEntity
+    public class LocalizationCulture : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject, IEntity
     {
         #region Factory Method
     
@@ -37,7 +37,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid CultureId
         {
@@ -50,7 +50,7 @@ namespace GarbeVia.BusinessLayer.Model
                 if (_CultureId != value)
                 {
                     this.ReportPropertyChanging("CultureId");
-                    _CultureId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _CultureId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("CultureId");
                 }
             }
@@ -60,7 +60,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Name
         {
@@ -71,7 +71,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 this.ReportPropertyChanging("Name");
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("Name");
             }
         }
@@ -80,7 +80,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CultureCurrency
         {
@@ -91,7 +91,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 this.ReportPropertyChanging("CultureCurrency");
-                _CultureCurrency = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _CultureCurrency = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("CultureCurrency");
             }
         }
@@ -100,7 +100,7 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime LastChange
         {
@@ -111,7 +111,7 @@ namespace GarbeVia.BusinessLayer.Model
             set
             {
                 this.ReportPropertyChanging("LastChange");
-                _LastChange = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LastChange = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("LastChange");
             }
         }
@@ -125,21 +125,21 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_BetaCountryLocalizations_LocalizationCultures", "BetaCountryLocalization")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_BetaCountryLocalizations_LocalizationCultures", "BetaCountryLocalization")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<BetaCountryLocalization> BetaCountryLocalizations
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<BetaCountryLocalization> BetaCountryLocalizations
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BetaCountryLocalization>("GarbeViaModel.FK_BetaCountryLocalizations_LocalizationCultures", "BetaCountryLocalization");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BetaCountryLocalization>("GarbeViaModel.FK_BetaCountryLocalizations_LocalizationCultures", "BetaCountryLocalization");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<BetaCountryLocalization>("GarbeViaModel.FK_BetaCountryLocalizations_LocalizationCultures", "BetaCountryLocalization", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<BetaCountryLocalization>("GarbeViaModel.FK_BetaCountryLocalizations_LocalizationCultures", "BetaCountryLocalization", value);
                 }
             }
         }
@@ -147,21 +147,21 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_BetaRegionLocalizations_LocalizationCultures", "BetaRegionLocalization")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_BetaRegionLocalizations_LocalizationCultures", "BetaRegionLocalization")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<BetaRegionLocalization> BetaRegionLocalizations
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<BetaRegionLocalization> BetaRegionLocalizations
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BetaRegionLocalization>("GarbeViaModel.FK_BetaRegionLocalizations_LocalizationCultures", "BetaRegionLocalization");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BetaRegionLocalization>("GarbeViaModel.FK_BetaRegionLocalizations_LocalizationCultures", "BetaRegionLocalization");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<BetaRegionLocalization>("GarbeViaModel.FK_BetaRegionLocalizations_LocalizationCultures", "BetaRegionLocalization", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<BetaRegionLocalization>("GarbeViaModel.FK_BetaRegionLocalizations_LocalizationCultures", "BetaRegionLocalization", value);
                 }
             }
         }
@@ -169,21 +169,21 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_BuildingTypeLocalizations_LocalizationCultures", "BuildingTypeLocalization")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_BuildingTypeLocalizations_LocalizationCultures", "BuildingTypeLocalization")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<BuildingTypeLocalization> BuildingTypeLocalizations
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<BuildingTypeLocalization> BuildingTypeLocalizations
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BuildingTypeLocalization>("GarbeViaModel.FK_BuildingTypeLocalizations_LocalizationCultures", "BuildingTypeLocalization");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BuildingTypeLocalization>("GarbeViaModel.FK_BuildingTypeLocalizations_LocalizationCultures", "BuildingTypeLocalization");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<BuildingTypeLocalization>("GarbeViaModel.FK_BuildingTypeLocalizations_LocalizationCultures", "BuildingTypeLocalization", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<BuildingTypeLocalization>("GarbeViaModel.FK_BuildingTypeLocalizations_LocalizationCultures", "BuildingTypeLocalization", value);
                 }
             }
         }
@@ -191,21 +191,21 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_LocalizationCountries_LocalizationCultures", "LocalizationCountry")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_LocalizationCountries_LocalizationCultures", "LocalizationCountry")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<LocalizationCountry> LocalizationCountries
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<LocalizationCountry> LocalizationCountries
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<LocalizationCountry>("GarbeViaModel.FK_LocalizationCountries_LocalizationCultures", "LocalizationCountry");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<LocalizationCountry>("GarbeViaModel.FK_LocalizationCountries_LocalizationCultures", "LocalizationCountry");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<LocalizationCountry>("GarbeViaModel.FK_LocalizationCountries_LocalizationCultures", "LocalizationCountry", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<LocalizationCountry>("GarbeViaModel.FK_LocalizationCountries_LocalizationCultures", "LocalizationCountry", value);
                 }
             }
         }
@@ -213,21 +213,21 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_ProductBranchLocalizations_LocalizationCultures", "ProductBranchLocalization")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_ProductBranchLocalizations_LocalizationCultures", "ProductBranchLocalization")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ProductBranchLocalization> ProductBranchLocalizations
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ProductBranchLocalization> ProductBranchLocalizations
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ProductBranchLocalization>("GarbeViaModel.FK_ProductBranchLocalizations_LocalizationCultures", "ProductBranchLocalization");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ProductBranchLocalization>("GarbeViaModel.FK_ProductBranchLocalizations_LocalizationCultures", "ProductBranchLocalization");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ProductBranchLocalization>("GarbeViaModel.FK_ProductBranchLocalizations_LocalizationCultures", "ProductBranchLocalization", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ProductBranchLocalization>("GarbeViaModel.FK_ProductBranchLocalizations_LocalizationCultures", "ProductBranchLocalization", value);
                 }
             }
         }
@@ -235,21 +235,21 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_ProductDisplayCategoriesLocalizations_LocalizationCultures", "ProductDisplayCategoriesLocalization")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_ProductDisplayCategoriesLocalizations_LocalizationCultures", "ProductDisplayCategoriesLocalization")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ProductDisplayCategoriesLocalization> ProductDisplayCategoriesLocalizations
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ProductDisplayCategoriesLocalization> ProductDisplayCategoriesLocalizations
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ProductDisplayCategoriesLocalization>("GarbeViaModel.FK_ProductDisplayCategoriesLocalizations_LocalizationCultures", "ProductDisplayCategoriesLocalization");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ProductDisplayCategoriesLocalization>("GarbeViaModel.FK_ProductDisplayCategoriesLocalizations_LocalizationCultures", "ProductDisplayCategoriesLocalization");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ProductDisplayCategoriesLocalization>("GarbeViaModel.FK_ProductDisplayCategoriesLocalizations_LocalizationCultures", "ProductDisplayCategoriesLocalization", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ProductDisplayCategoriesLocalization>("GarbeViaModel.FK_ProductDisplayCategoriesLocalizations_LocalizationCultures", "ProductDisplayCategoriesLocalization", value);
                 }
             }
         }
@@ -257,21 +257,21 @@ namespace GarbeVia.BusinessLayer.Model
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_ProductLocalizations_LocalizationCultures", "ProductLocalization")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("GarbeViaModel", "FK_ProductLocalizations_LocalizationCultures", "ProductLocalization")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ProductLocalization> ProductLocalizations
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ProductLocalization> ProductLocalizations
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ProductLocalization>("GarbeViaModel.FK_ProductLocalizations_LocalizationCultures", "ProductLocalization");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ProductLocalization>("GarbeViaModel.FK_ProductLocalizations_LocalizationCultures", "ProductLocalization");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ProductLocalization>("GarbeViaModel.FK_ProductLocalizations_LocalizationCultures", "ProductLocalization", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ProductLocalization>("GarbeViaModel.FK_ProductLocalizations_LocalizationCultures", "ProductLocalization", value);
                 }
             }
         }

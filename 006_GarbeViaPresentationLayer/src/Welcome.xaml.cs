@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using GarbeVia.BusinessLayer;
+using AppContext = GarbeVia.BusinessLayer.AppContext;
 using GarbeVia.BusinessLayer.BetaService;
 using GarbeVia.BusinessLayer.Repositories;
 using GarbeVia.BusinessLayer.Services;

@@ -101,15 +101,15 @@ namespace GarbeVia.BusinessLayer.Roofs
                 // Twelve labels: indices 0–5 name the lengths, 9 and 10 the two angles; empty
                 // strings keep unused positions so the angle labels stay at their fixed slots.
                 return descriptions ?? (descriptions = new List<string>() { 
-                    DIYLibrary.Extensions.GetLiteral("RoofD1WidthGutter"),
-                    DIYLibrary.Extensions.GetLiteral("RoofD2Length"),
-                    DIYLibrary.Extensions.GetLiteral("RoofD3Length"),
-                    DIYLibrary.Extensions.GetLiteral("RoofD4RoofWidth"),
-                    DIYLibrary.Extensions.GetLiteral("RoofD5WindowWidth"),
-                    DIYLibrary.Extensions.GetLiteral("RoofD6WindowWidth"),
+                    Extensions.GetLiteral("RoofD1WidthGutter"),
+                    Extensions.GetLiteral("RoofD2Length"),
+                    Extensions.GetLiteral("RoofD3Length"),
+                    Extensions.GetLiteral("RoofD4RoofWidth"),
+                    Extensions.GetLiteral("RoofD5WindowWidth"),
+                    Extensions.GetLiteral("RoofD6WindowWidth"),
                     "", "", "",
-                    DIYLibrary.Extensions.GetLiteral("RoofS1Angle"),
-                    DIYLibrary.Extensions.GetLiteral("RoofS2RoofAngle"), "" });
+                    Extensions.GetLiteral("RoofS1Angle"),
+                    Extensions.GetLiteral("RoofS2RoofAngle"), "" });
             }
             set
             {
@@ -246,7 +246,7 @@ namespace GarbeVia.BusinessLayer.Roofs
         {
             get
             {
-                return DIYLibrary.Extensions.GetLiteral("BowWindowPultovyLichobeznikovy");
+                return Extensions.GetLiteral("BowWindowPultovyLichobeznikovy");
             }
         }
 

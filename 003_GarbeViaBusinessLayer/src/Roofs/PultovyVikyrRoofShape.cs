@@ -100,12 +100,12 @@ namespace GarbeVia.BusinessLayer.Roofs
                 // Labels fill slots 0–3 for lengths and 9–10 for the angles; the empty strings
                 // keep those positions fixed.
                 return descriptions ?? (descriptions = new List<string>() { 
-                    DIYLibrary.Extensions.GetLiteral("RoofD1Gutter"),
-                    DIYLibrary.Extensions.GetLiteral("RoofD2SimpleLength"),
-                    DIYLibrary.Extensions.GetLiteral("RoofD3Length"),
-                    DIYLibrary.Extensions.GetLiteral("RoofD4Width"), "", "", "", "", "",
-                    DIYLibrary.Extensions.GetLiteral("RoofS1Angle"),
-                    DIYLibrary.Extensions.GetLiteral("RoofS2RoofAngle"), "" });
+                    Extensions.GetLiteral("RoofD1Gutter"),
+                    Extensions.GetLiteral("RoofD2SimpleLength"),
+                    Extensions.GetLiteral("RoofD3Length"),
+                    Extensions.GetLiteral("RoofD4Width"), "", "", "", "", "",
+                    Extensions.GetLiteral("RoofS1Angle"),
+                    Extensions.GetLiteral("RoofS2RoofAngle"), "" });
             }
             set
             {
@@ -211,7 +211,7 @@ namespace GarbeVia.BusinessLayer.Roofs
         {
             get
             {
-                return DIYLibrary.Extensions.GetLiteral("BowWindowPultovy");
+                return Extensions.GetLiteral("BowWindowPultovy");
             }
         }
 

@@ -54,8 +54,8 @@ namespace GarbeVia.BusinessLayer.Roofs
             {
                 // Only the first two of the twelve label slots are used, matching the two lengths.
                 return descriptions ?? (descriptions = new List<string>() { 
-                    DIYLibrary.Extensions.GetLiteral("RoofD1Width"),
-                    DIYLibrary.Extensions.GetLiteral("RoofD2Length"),
+                    Extensions.GetLiteral("RoofD1Width"),
+                    Extensions.GetLiteral("RoofD2Length"),
                     "", "", "", "", "", "", "", "", "", "" });
             }
             set
@@ -72,7 +72,7 @@ namespace GarbeVia.BusinessLayer.Roofs
         {
             get
             {
-                return DIYLibrary.Extensions.GetLiteral("BowWindowRectangularCut");
+                return Extensions.GetLiteral("BowWindowRectangularCut");
             }
         }
 

@@ -49,12 +49,11 @@ namespace GarbeVia.BusinessLayer.Roofs
             double TrapezoidArea1 =
                 (Lengths[0] + (Lengths[0] - Lengths[1] / 2 - Lengths[2] / 2 * Math.Tan(Angles[0].DegToRad()) / Math.Tan(Angles[3].DegToRad()))) *
                 (Lengths[2] / 2 / Math.Cos(Angles[0].DegToRad())) / 2;
-            // The slope height here divides by cos(Angles[0]) while TrapezoidArea3 uses
-            // cos(Angles[1]) for the same wing; both wings need equal pitches for these two to
-            // agree.
+            // Outer slope of the wing spanned by Lengths[1]; its slope height uses that wing's
+            // pitch Angles[1], as its inner slope TrapezoidArea3 does.
             double TrapezoidArea2 =
                 (Lengths[3]+(Lengths[3] - Lengths[2] / 2 - Lengths[1] / 2 * Math.Tan(Angles[1].DegToRad()) / Math.Tan(Angles[2].DegToRad()))) *
-                (Lengths[1] / 2 / Math.Cos(Angles[0].DegToRad())) / 2;
+                (Lengths[1] / 2 / Math.Cos(Angles[1].DegToRad())) / 2;
 
             // One hip-end triangle per wing, at that wing's free end.
             double TriangleArea2 = Lengths[1]*(Lengths[1]/2*Math.Tan(Angles[1].DegToRad()))/Math.Sin(Angles[2].DegToRad()) / 2; 

@@ -98,6 +98,8 @@ namespace GarbeVia.BusinessLayer.Services
 
         public void ExportCompanyList(string filePath)
         {
+            var usersService = ServicesRepository.Current.GetService<IUsersService>();
+            usersService.ExportCompaniesXls(usersService.GetCompaniesAndContacts().Tables[0], filePath);
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Linq;
 using GarbeVia.BusinessLayer.BetaService;
 using GarbeVia.BusinessLayer.Model;
 using GarbeVia.BusinessLayer.Exceptions;
-using GarbeVia.BusinessLayer.Services.UserDAL;
 using System.Windows;
 
 namespace GarbeVia.BusinessLayer.Services
@@ -78,7 +77,7 @@ namespace GarbeVia.BusinessLayer.Services
                                     company.LastChange = onlineCompany.LastChange;
                                     company.Name = onlineCompany.Name;
                                     company.Phone = onlineCompany.Phone;
-                                    company.PostalCode = onlineCompany.Phone;
+                                    company.PostalCode = onlineCompany.PostalCode;
                                     company.Street = onlineCompany.Street;
 
                                     AppContext.Current.DataContext.Companies.AddObject(company);

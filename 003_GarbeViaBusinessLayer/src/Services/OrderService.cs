@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data.SqlServerCe;
 using System.Data.SqlTypes;
 using System.IO;
@@ -46,7 +46,7 @@ namespace GarbeVia.BusinessLayer.Services
 
         private static Font titlePdfFont = new Font(tahoma, 12.0f);
         private static Font titlePdfPriceFont = new Font(tahoma, 8.0f);
-        private static Font totalDiscountWhiteFont = new Font(tahoma, 16.0f, Font.BOLD, BaseColor.WHITE);
+        private static Font totalDiscountWhiteFont = new Font(tahoma, 16.0f, Font.BOLD, BaseColor.White);
 
         private static Font contactsPdfFont = new Font(tahoma, 8.0f);
         private static Font contactsThickPdfFont = new Font(tahoma, 8.0f, Font.BOLD);
@@ -58,7 +58,7 @@ namespace GarbeVia.BusinessLayer.Services
 
         private static Font discountTableSmallBoldFont = new Font(tahoma, 6.0f, Font.BOLD);
         private static Font discountTableSmallFont = new Font(tahoma, 6.0f);
-        private static Font discountTableSmallWhiteFont = new Font(tahoma, 6.0f, Font.NORMAL, BaseColor.WHITE); 
+        private static Font discountTableSmallWhiteFont = new Font(tahoma, 6.0f, Font.NORMAL, BaseColor.White); 
 
         private static string betaLogoImagePath = Assembly.GetExecutingAssembly().Location.Replace("GarbeVia.BusinessLayer.dll", "") + "img\\betaLogo.png";
         private static string imageDirectoryPath = Assembly.GetExecutingAssembly().Location.Replace("GarbeVia.BusinessLayer.dll", "") + "img\\";
@@ -1156,7 +1156,7 @@ namespace GarbeVia.BusinessLayer.Services
                 totalPriceTable.AddCell(GetDefaultRightContentAlignedPdfCell(resultPrice.ToString("0.00") + " " + order.Pricelist.Currency, contactsThickPdfFont));
 
                 var outerTotalPriceTable = GetDefaultPdfCell();
-                outerTotalPriceTable.BackgroundColor = BaseColor.LIGHT_GRAY;
+                outerTotalPriceTable.BackgroundColor = BaseColor.LightGray;
                 outerTotalPriceTable.AddElement(totalPriceTable);
                 outerTableCell.AddCell(outerTotalPriceTable);
             }
@@ -1168,7 +1168,7 @@ namespace GarbeVia.BusinessLayer.Services
         private PdfPTable GetProductTableHeader(string text, Order order)
         {
             PdfPCell cell = GetDefaultPdfCell();
-            cell.BackgroundColor = BaseColor.LIGHT_GRAY;
+            cell.BackgroundColor = BaseColor.LightGray;
 
             PdfPTable tempTable = new PdfPTable(4);
             tempTable = GetDefaultPdfTable(tempTable);
@@ -1265,7 +1265,7 @@ namespace GarbeVia.BusinessLayer.Services
             roofTypeTable.CompleteRow();
 
             roofTypeTable.AddCell(GetDefaultPdfCell(Literals.Gutters, contactsPdfFont));
-            roofTypeTable.AddCell(GetDefaultRightContentAlignedPdfCell(order.PositiveSurfaces.OfType<IEdge>().Sum(item => item.EdgeProperty.Sum(item2 => item2.Value)).ToString("0.00").Replace(",", ".") + " m ", contactsPdfFont));
+            roofTypeTable.AddCell(GetDefaultRightContentAlignedPdfCell(order.PositiveSurfaces.OfType<IGutter>().Sum(item => item.GutterProperty.Sum(item2 => item2.Value)).ToString("0.00").Replace(",", ".") + " m ", contactsPdfFont));
             roofTypeTable.CompleteRow();
 
             roofTypeTable.AddCell(GetDefaultPdfCell(Literals.Valleys, contactsPdfFont));
@@ -1273,7 +1273,7 @@ namespace GarbeVia.BusinessLayer.Services
             roofTypeTable.CompleteRow();
 
             roofTypeTable.AddCell(GetDefaultPdfCell(Literals.Edges, contactsPdfFont));
-            roofTypeTable.AddCell(GetDefaultRightContentAlignedPdfCell(order.PositiveSurfaces.OfType<IGutter>().Sum(item => item.GutterProperty.Sum(item2 => item2.Value)).ToString("0.00").Replace(",", ".") + " m ", contactsPdfFont));
+            roofTypeTable.AddCell(GetDefaultRightContentAlignedPdfCell(order.PositiveSurfaces.OfType<IEdge>().Sum(item => item.EdgeProperty.Sum(item2 => item2.Value)).ToString("0.00").Replace(",", ".") + " m ", contactsPdfFont));
             roofTypeTable.CompleteRow();
 
             roofTypeTable.AddCell(GetDefaultPdfCell(Literals.GablesLeft, contactsPdfFont));
@@ -1354,7 +1354,7 @@ namespace GarbeVia.BusinessLayer.Services
         private Stream ExportInvestorPdf(Order order, bool includeSpecialOfferPages)
         {
 
-            Document doc = new Document();
+            iTextSharp.text.Document doc = new iTextSharp.text.Document();
             doc.SetMargins(doc.LeftMargin, doc.RightMargin, 20, doc.BottomMargin);
 
             var stream = new MemoryStream();
@@ -2097,7 +2097,7 @@ namespace GarbeVia.BusinessLayer.Services
             {
                 try
                 {
-                    WebRequest webReq = WebRequest.Create("http://orders.example/Service/");
+                    WebRequest webReq = WebRequest.Create(Identifiers.ServerEndpoint);
                     webReq.GetResponse();
                     isConnectedToInternet = true;
                 }
@@ -2200,11 +2200,12 @@ namespace GarbeVia.BusinessLayer.Services
                             OrderMetadata = new BetaOrderMetadata
                             {
                                 RecordId = (Guid) resultSet[0],
-                                ProductCategoryId = (Guid) resultSet[1],
+                                ProjectantId = (Guid) resultSet[1],
                                 BetaRegionId = (Guid) resultSet[2],
                                 BetaCountryId = (Guid) resultSet[3],
                                 UserId = (Guid) resultSet[4],
                                 ProductFamilyId = (Guid) resultSet[5],
+                                ProductCategoryId = (Guid) resultSet[6],
                                 DateAdded = (DateTime) resultSet[7],
                                 OrderNumber = resultSet[8].ToString(),
                                 BuildingLocation = resultSet[9].ToString(),

@@ -96,7 +96,7 @@ namespace GarbeVia.BusinessLayer.Services
             blankTemplate = blankTemplate.Replace("{Company}", Literals.ProjectantCompany);
             blankTemplate = blankTemplate.Replace("{Name}", Literals.ProjectantName);
             blankTemplate = blankTemplate.Replace("{Street}", Literals.ProjectantStreet);
-            blankTemplate = blankTemplate.Replace("{CityName}", Literals.ProjectantPostNumber);
+            blankTemplate = blankTemplate.Replace("{CityName}", Literals.ProjectantCity);
             blankTemplate = blankTemplate.Replace("{Phone}", Literals.ProjectantPhone);
             blankTemplate = blankTemplate.Replace("{FaxNumber}", Literals.ProjectantFax);
             blankTemplate = blankTemplate.Replace("{Email}", Literals.ProjectantEmail);

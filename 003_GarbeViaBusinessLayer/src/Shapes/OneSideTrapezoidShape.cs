@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using GarbeVia.BusinessLayer.Calculables;
 using GarbeVia.BusinessLayer.Sides;
-using GarbeVia.BusinessLayer.Shapes.Bounding;
 
 namespace GarbeVia.BusinessLayer.Shapes
 {

@@ -5,8 +5,9 @@ using System.Windows.Data;
 using System.Globalization;
 using System.Windows;
 using GarbeVia.BusinessLayer;
+using AppContext = GarbeVia.BusinessLayer.AppContext;
 using GarbeVia.BusinessLayer.Model;
-using GarbeVia.BusinessLayer.Settings;
+using static GarbeVia.BusinessLayer.Settings;
 using GarbeVia.PresentationLayer;
 
 namespace GarbeVia.PresentationLayer.Converters

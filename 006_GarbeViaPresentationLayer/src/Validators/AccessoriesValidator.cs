@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using System.Text.RegularExpressions;
-using GarbeVia.BusinessLayer.DateModel;
 
 namespace GarbeVia.PresentationLayer.Validators
 {

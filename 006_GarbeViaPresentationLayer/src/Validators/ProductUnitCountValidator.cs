@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 
-using GarbeVia.BusinessLayer.DateModel;
 
 namespace GarbeVia.PresentationLayer.Validators
 {

@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 
 using GarbeVia.BusinessLayer;
+using AppContext = GarbeVia.BusinessLayer.AppContext;
 using GarbeVia.BusinessLayer.Repositories;
 using GarbeVia.BusinessLayer.Services;
 

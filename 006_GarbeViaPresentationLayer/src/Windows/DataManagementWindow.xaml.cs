@@ -17,12 +17,14 @@ using System.Threading;
 using System.Windows.Threading;
 
 using GarbeVia.BusinessLayer;
+using AppContext = GarbeVia.BusinessLayer.AppContext;
 using GarbeVia.BusinessLayer.Repositories;
 using GarbeVia.PresentationLayer.Converters;
 using GarbeVia.PresentationLayer.Components;
 using GarbeVia.BusinessLayer.Model;
 using GarbeVia.BusinessLayer.Services;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity;
 using GarbeVia.BusinessLayer.Exceptions;
 
 namespace GarbeVia.PresentationLayer.Windows

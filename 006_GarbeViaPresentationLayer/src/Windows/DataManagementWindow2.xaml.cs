@@ -284,7 +284,7 @@ namespace GarbeVia.PresentationLayer.Windows
         private void syncObject_OrderDownloadEndForOpening(object sender, EventArgs e)
         {
             var syncObject = sender as BetaOrderSynchronizationObject;
-            syncObject.SynchronizationState = SynchronizationStates.Offline;
+            syncObject.SynchronizationState = SynchronizationStates.Downloaded;
             if (syncObject == null) return;
 
             OpenBetaOrderWizard(syncObject.Order.Data);
@@ -296,7 +296,7 @@ namespace GarbeVia.PresentationLayer.Windows
         private void syncObject_OrderDownloadEndForSavingFile(object sender, EventArgs e)
         {
             var syncObject = sender as BetaOrderSynchronizationObject;
-            syncObject.SynchronizationState = SynchronizationStates.Offline;
+            syncObject.SynchronizationState = SynchronizationStates.Downloaded;
             if (syncObject == null) return;
 
             SaveBetaOrderToFile(syncObject.Order);

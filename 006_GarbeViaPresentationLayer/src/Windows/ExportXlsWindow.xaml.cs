@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
 using GarbeVia.BusinessLayer;
+using AppContext = GarbeVia.BusinessLayer.AppContext;
 using GarbeVia.BusinessLayer.Repositories;
 using GarbeVia.BusinessLayer.Services;
 using GarbeVia.PresentationLayer.Components.Menus;
@@ -40,17 +41,17 @@ namespace GarbeVia.PresentationLayer.Windows
     {
       string type = string.Empty;
       
-      if (documentType == ExportTypes.Entrepreneurs || documentType == ExportTypes.EntrepreneurXls)
+      if (documentType == ExportTypes.InvestorXls || documentType == ExportTypes.InvestorXls2000)
       {
         type = this.FindResource("Investor").ToString();
       }
 
-      if (documentType == ExportTypes.Designer || documentType == ExportTypes.DesignerXls)
+      if (documentType == ExportTypes.ProjectantXls || documentType == ExportTypes.ProjectantXls2000)
       {
         type = this.FindResource("Projectant").ToString();
       }
       
-      if (documentType == ExportTypes.Roofer || documentType == ExportTypes.RooferXls)
+      if (documentType == ExportTypes.RooferXls || documentType == ExportTypes.RooferXls2000)
       {
         type = this.FindResource("Roofer").ToString();
       }
@@ -92,32 +93,32 @@ namespace GarbeVia.PresentationLayer.Windows
 
     private void Button_Click(object sender, RoutedEventArgs e)
     {
-      ExportXlsDocument(ExportTypes.Entrepreneurs);
+      ExportXlsDocument(ExportTypes.InvestorXls);
     }
 
     private void Button_Click_1(object sender, RoutedEventArgs e)
     {
-      ExportXlsDocument(ExportTypes.Designer);
+      ExportXlsDocument(ExportTypes.ProjectantXls);
     }
 
     private void Button_Click_2(object sender, RoutedEventArgs e)
     {
-      ExportXlsDocument(ExportTypes.Roofer);
+      ExportXlsDocument(ExportTypes.RooferXls);
     }
 
     private void btnExportInvestor2000_Click(object sender, RoutedEventArgs e)
     {
-      ExportXlsDocument(ExportTypes.EntrepreneurXls);
+      ExportXlsDocument(ExportTypes.InvestorXls2000);
     }
 
     private void btnExportProjectant2000_Click(object sender, RoutedEventArgs e)
     {
-      ExportXlsDocument(ExportTypes.DesignerXls);
+      ExportXlsDocument(ExportTypes.ProjectantXls2000);
     }
 
     private void btnExportRoofer2000_Click(object sender, RoutedEventArgs e)
     {
-      ExportXlsDocument(ExportTypes.RooferXls);
+      ExportXlsDocument(ExportTypes.RooferXls2000);
     }
   }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using GarbeVia.BusinessLayer;
+using AppContext = GarbeVia.BusinessLayer.AppContext;
 using GarbeVia.BusinessLayer.Repositories;
 using GarbeVia.BusinessLayer.Services;
 using System.Text.RegularExpressions;
@@ -178,28 +179,28 @@ namespace GarbeVia.PresentationLayer.Windows
                     var att = new List<KeyValuePair<string, byte[]>>();
                     
                     if (chxAttachementPDFInvestor.IsChecked.GetValueOrDefault(false))
-                        att.Add(ServicesRepository.Current.GetService<IOrderService>().GetExport(Order, ExportTypes.PdfInvestor, null));
+                        att.Add(ServicesRepository.Current.GetService<IOrderService>().GetExport(Order, ExportTypes.InvestorPdf, null));
 
                     if (chxAttachementXLSInvestor.IsChecked.GetValueOrDefault(false))
-                        att.Add(ServicesRepository.Current.GetService<IOrderService>().GetExport(Order, ExportTypes.XlsInvestor, (string)TryFindResource("WizardContactInvestor")));
+                        att.Add(ServicesRepository.Current.GetService<IOrderService>().GetExport(Order, ExportTypes.InvestorXls, (string)TryFindResource("WizardContactInvestor")));
 
                     if (chxAttachementXLSProjectant.IsChecked.GetValueOrDefault(false))
-                        att.Add(ServicesRepository.Current.GetService<IOrderService>().GetExport(Order, ExportTypes.XlsProjectant, (string)TryFindResource("Projectant")));
+                        att.Add(ServicesRepository.Current.GetService<IOrderService>().GetExport(Order, ExportTypes.ProjectantXls, (string)TryFindResource("Projectant")));
 
                     if (chxAttachementXLSRoofer.IsChecked.GetValueOrDefault(false))
-                        att.Add(ServicesRepository.Current.GetService<IOrderService>().GetExport(Order, ExportTypes.XlsRoofer, (string)TryFindResource("Roofer")));
+                        att.Add(ServicesRepository.Current.GetService<IOrderService>().GetExport(Order, ExportTypes.RooferXls, (string)TryFindResource("Roofer")));
 
                     if (chxAttachementXLSRoofer2000.IsChecked.GetValueOrDefault(false))
-                        att.Add(ServicesRepository.Current.GetService<IOrderService>().GetExport(Order, ExportTypes.Xls2000Roofer, (string)TryFindResource("Roofer")));
+                        att.Add(ServicesRepository.Current.GetService<IOrderService>().GetExport(Order, ExportTypes.RooferXls2000, (string)TryFindResource("Roofer")));
 
                     if (chxAttachementXLSProjectant2000.IsChecked.GetValueOrDefault(false))
-                        att.Add(ServicesRepository.Current.GetService<IOrderService>().GetExport(Order, ExportTypes.Xls2000Projectant, (string)TryFindResource("Projectant")));
+                        att.Add(ServicesRepository.Current.GetService<IOrderService>().GetExport(Order, ExportTypes.ProjectantXls2000, (string)TryFindResource("Projectant")));
 
                     if (chxAttachementXLSInvestor2000.IsChecked.GetValueOrDefault(false))
-                        att.Add(ServicesRepository.Current.GetService<IOrderService>().GetExport(Order, ExportTypes.Xls2000Investor, (string)TryFindResource("WizardContactInvestor")));
+                        att.Add(ServicesRepository.Current.GetService<IOrderService>().GetExport(Order, ExportTypes.InvestorXls2000, (string)TryFindResource("WizardContactInvestor")));
 
                     if (chxAttachementPDFInvestorExtended.IsChecked.GetValueOrDefault(false))
-                        att.Add(ServicesRepository.Current.GetService<IOrderService>().GetExport(Order, ExportTypes.PdfInvestorExtended, (string)TryFindResource("WizardContactInvestor")));
+                        att.Add(ServicesRepository.Current.GetService<IOrderService>().GetExport(Order, ExportTypes.InvestorPdfExtended, (string)TryFindResource("WizardContactInvestor")));
 
                     // The message is only built here and handed to SynchronizationWindow. The wait
                     // window is hidden first because ShowDialog blocks until that dialog closes.

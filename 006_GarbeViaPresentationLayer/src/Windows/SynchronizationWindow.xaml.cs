@@ -6,6 +6,7 @@ using System.Windows;
 using System.ComponentModel;
 using GarbeVia.BusinessLayer.Repositories;
 using GarbeVia.BusinessLayer;
+using AppContext = GarbeVia.BusinessLayer.AppContext;
 using GarbeVia.BusinessLayer.Services;
 
 namespace GarbeVia.PresentationLayer.Windows

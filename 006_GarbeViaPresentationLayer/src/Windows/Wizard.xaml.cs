@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using GarbeVia.BusinessLayer;
+using AppContext = GarbeVia.BusinessLayer.AppContext;
 using GarbeVia.BusinessLayer.Repositories;
 using GarbeVia.BusinessLayer.Services;
 using GarbeVia.PresentationLayer.Components.Menus;
@@ -271,13 +272,13 @@ namespace GarbeVia.PresentationLayer.Windows
         public void ResolveWizardType()
         {
             IgnorePages.Clear();
-            if (Order.OrderType == OrderTypes.RoofClips)
+            if (Order.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder)
                 IgnorePages = new List<int>() { 14, 16 };
-            if (Order.OrderType == OrderTypes.Wizard)
+            if (Order.OrderType == OrderTypes.SimplifiedOrder)
                 IgnorePages = new List<int>() { 15, 16 };
-            if (Order.OrderType == OrderTypes.Attachments)
+            if (Order.OrderType == OrderTypes.DirectOrder)
                 IgnorePages = new List<int>() { 14, 15, 16, 17 };
-            if (Order.OrderType == OrderTypes.CarportInstallation)
+            if (Order.OrderType == OrderTypes.EdgeOrder)
                 IgnorePages = new List<int>() { 14, 15, 17 };
         }
 

@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using GarbeVia.BusinessLayer;
+using AppContext = GarbeVia.BusinessLayer.AppContext;
 using GarbeVia.BusinessLayer.Model;
 using GarbeVia.PresentationLayer.Windows;
 
@@ -181,7 +182,7 @@ namespace GarbeVia.PresentationLayer.Components.Menus
             // added. Views are created once in Loaded and reused, so each keeps its edits across
             // page switches.
             grdContent.Children.Clear();
-            grdContent.Children.Add(((MenuItem)sender).SettingsView);
+            grdContent.Children.Add((UIElement)((MenuItem)sender).SettingsView);
 
             animSB = (Storyboard)TryFindResource("ContentAnimatorShow");
 

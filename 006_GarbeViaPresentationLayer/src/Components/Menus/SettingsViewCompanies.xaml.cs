@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows;
 using System.Windows.Controls;
 using GarbeVia.BusinessLayer;
+using AppContext = GarbeVia.BusinessLayer.AppContext;
 using GarbeVia.BusinessLayer.BetaService;
 using GarbeVia.BusinessLayer.Services;
 using GarbeVia.BusinessLayer.Model;

@@ -6,6 +6,7 @@ using System.Windows.Controls.Primitives;
 using System.IO;
 using System.Media;
 using GarbeVia.BusinessLayer;
+using AppContext = GarbeVia.BusinessLayer.AppContext;
 using GarbeVia.BusinessLayer.BetaService;
 using GarbeVia.BusinessLayer.Services;
 using GarbeVia.BusinessLayer.Model;

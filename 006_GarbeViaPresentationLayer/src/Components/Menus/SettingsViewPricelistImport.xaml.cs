@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.ComponentModel;
 using GarbeVia.BusinessLayer;
+using AppContext = GarbeVia.BusinessLayer.AppContext;
 using GarbeVia.BusinessLayer.Model;
 using GarbeVia.BusinessLayer.Repositories;
 using GarbeVia.BusinessLayer.Services;

@@ -1,11 +1,12 @@
 using System;
 using System.ComponentModel;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using GarbeVia.BusinessLayer;
+using AppContext = GarbeVia.BusinessLayer.AppContext;
 using GarbeVia.BusinessLayer.Comparers;
 using GarbeVia.BusinessLayer.Model;
 using GarbeVia.BusinessLayer.Services;

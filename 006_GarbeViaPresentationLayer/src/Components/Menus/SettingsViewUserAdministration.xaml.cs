@@ -1,8 +1,9 @@
 using System;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Windows;
 using System.Windows.Controls;
 using GarbeVia.BusinessLayer;
+using AppContext = GarbeVia.BusinessLayer.AppContext;
 using GarbeVia.BusinessLayer.Model;
 using GarbeVia.BusinessLayer.Repositories;
 using GarbeVia.BusinessLayer.Services;

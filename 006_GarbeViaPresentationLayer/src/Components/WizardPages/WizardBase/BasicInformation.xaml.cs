@@ -6,14 +6,13 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using GarbeVia.BusinessLayer;
+using AppContext = GarbeVia.BusinessLayer.AppContext;
 using GarbeVia.BusinessLayer.Exceptions;
 using GarbeVia.BusinessLayer.Model;
 using GarbeVia.BusinessLayer.Repositories;
 using GarbeVia.BusinessLayer.Services;
-using GarbeVia.BusinessLayer.Settings;
-using GarbeVia.PresentationLayer.Components.Controls;
+using static GarbeVia.BusinessLayer.Settings;
 using GarbeVia.PresentationLayer.Converters;
-using GarbeVia.PresentationLayer.Core;
 using GarbeVia.PresentationLayer.Validators;
 using GarbeVia.PresentationLayer.Windows;
 

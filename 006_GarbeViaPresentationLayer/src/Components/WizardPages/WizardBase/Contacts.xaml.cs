@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media.Imaging;
 using GarbeVia.BusinessLayer;
+using AppContext = GarbeVia.BusinessLayer.AppContext;
 using GarbeVia.BusinessLayer.Model;
 using GarbeVia.BusinessLayer.Repositories;
 using GarbeVia.PresentationLayer.Components.WizardPages.WizardContacts;

@@ -94,7 +94,7 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
         {
             double result;
 
-            if (Order.OrderType == BusinessLayer.OrderTypes.BowWindow)
+            if (Order.OrderType == BusinessLayer.OrderTypes.SimplifiedOrder)
                 result = Order.PositiveSurfaces.SafeCast<BusinessLayer.Calculables.IAreaCalculable>().Sum(shape => shape.Area - shape.SubtractableArea);
             else
                 result = Order.PositiveSurfaces.SafeCast<BusinessLayer.Calculables.IAreaCalculable>().Sum(shape => shape.Area) -
@@ -110,7 +110,7 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
             // rounded to two places, so 60.456 shows as 60.46.
             tbxTotal.Text = string.Format(this.TryFindResource("TotalArea").ToString(), Math.Round(CalculateTotalArea(), 2));
 
-            if (Order.OrderType == BusinessLayer.OrderTypes.BowWindow)
+            if (Order.OrderType == BusinessLayer.OrderTypes.SimplifiedOrder)
             {
                 tbxTotal.Visibility = Visibility.Visible;
                 BowWindowCol.Width = new GridLength(1.00, GridUnitType.Star);
@@ -124,7 +124,7 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
                 roofHeader.Visibility = Visibility.Collapsed;
             }
 
-            if (Order.OrderType == BusinessLayer.OrderTypes.GraphicDrawingService)
+            if (Order.OrderType == BusinessLayer.OrderTypes.SpecifyingSurfacesAndEdgesOrder)
             {
                 tbxTotal.Visibility = Visibility.Visible;
             }
@@ -139,7 +139,7 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
             // Bow-window orders list only the roof in the main columns. Their parts go to the bow
             // panels through RefreshBow.
             List<BusinessLayer.CalculableBase> surfaces = Order.PositiveSurfaces;
-            if (Order.OrderType == BusinessLayer.OrderTypes.BowWindow)
+            if (Order.OrderType == BusinessLayer.OrderTypes.SimplifiedOrder)
                 surfaces = new List<BusinessLayer.CalculableBase> { Order.Roof };
 
             SurfaceSummaryItem s;

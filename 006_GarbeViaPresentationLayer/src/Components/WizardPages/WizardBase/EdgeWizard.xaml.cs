@@ -73,7 +73,7 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
         /// </summary>
         public void PageRefresh()
         {
-            if (Order.OrderType == OrderTypes.Bow)
+            if (Order.OrderType == OrderTypes.SimplifiedOrder)
             {
                 this.BowWindowCol.Width = new GridLength(1, GridUnitType.Star);
                 this.roofHeader.Visibility = System.Windows.Visibility.Visible;
@@ -142,6 +142,47 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
             }
         }       
 
+        /// <summary>
+        /// Fills the bow column from the order's bow windows, one row per side value, as the main
+        /// column is filled from the simple shapes.
+        /// </summary>
+        private void RefreshBow()
+        {
+            var bowList = new List<StackPanel>{ stpBowBoard, stpBowEdge, stpBowGambleLeft, stpBowGambleRight, stpBowGutter, stpBowRidge, stpBowSurfaces, stpBowValley };
+            foreach (var element in bowList)
+            {
+                element.Children.Clear();
+            }
+
+            foreach (var bow in Order.BowWindows)
+            {
+                if (bow is IAreaCalculable)
+                    this.stpBowSurfaces.Children.Add(GetSurfaceSummaryItem(bow, bow as IAreaCalculable, "Area", typeof(IAreaCalculable), true, true));
+                if (bow is IGutter)
+                    foreach (var side in (bow as IGutter).GutterProperty)
+                        this.stpBowGutter.Children.Add(GetSurfaceSummaryItem(bow, side, "Value", typeof(IGutterCalculable), true));
+                if (bow is IRidge)
+                    foreach (var side in (bow as IRidge).RidgeProperty)
+                        this.stpBowRidge.Children.Add(GetSurfaceSummaryItem(bow, side, "Value", typeof(IRidgeCalculable), true));
+                if (bow is IGable)
+                {
+                    foreach (var side in (bow as IGable).GableLeftProperty)
+                        this.stpBowGambleLeft.Children.Add(GetSurfaceSummaryItem(bow, side, "Value", typeof(IGableCalculable), true));
+                    foreach (var side in (bow as IGable).GableRightProperty)
+                        this.stpBowGambleRight.Children.Add(GetSurfaceSummaryItem(bow, side, "Value", typeof(IGableCalculable), true));
+                }
+                if (bow is IEdge)
+                    foreach (var side in (bow as IEdge).EdgeProperty)
+                        this.stpBowEdge.Children.Add(GetSurfaceSummaryItem(bow, side, "Value", typeof(IEdgeCalculable), true));
+                if (bow is IValley)
+                    foreach (var side in (bow as IValley).ValleyProperty)
+                        this.stpBowValley.Children.Add(GetSurfaceSummaryItem(bow, side, "Value", typeof(IValleyCalculable), true));
+                if (bow is IBoard)
+                    foreach (var side in (bow as IBoard).BoardProperty)
+                        this.stpBowBoard.Children.Add(GetSurfaceSummaryItem(bow, side, "Value", typeof(IBoardCalculable), true));
+            }
+        }
+
         public Order Order
         {
             get;
@@ -167,7 +208,7 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
         /// </summary>
         private void GenerateEdge<T>() where T : CalculableBase, new()
         {
-            var edge = new T { ShapeNumber = Related.SurfaceControl.GenerateShapeNumber(this.Order.SimpleShapes) };
+            var edge = new T { ShapeNumber = SurfaceControl.GenerateShapeNumber(this.Order.SimpleShapes) };
             this.Order.SimpleShapes.Add(edge);
             this.RefreshShape();
         }

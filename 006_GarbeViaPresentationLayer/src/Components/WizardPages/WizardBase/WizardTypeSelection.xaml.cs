@@ -46,16 +46,16 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
                 // The four buttons share one group, so at most one of these assignments applies;
                 // with none checked the order keeps its previous kind.
                 if (rbShapes.IsChecked.GetValueOrDefault(false))
-                    Order.OrderType = OrderTypes.Shapes;
+                    Order.OrderType = OrderTypes.SpecifyingSurfacesAndEdgesOrder;
 
                 if (rbSimplified.IsChecked.GetValueOrDefault(false))
-                    Order.OrderType = OrderTypes.Simplified;
+                    Order.OrderType = OrderTypes.SimplifiedOrder;
 
                 if (rbDirect.IsChecked.GetValueOrDefault(false))
-                    Order.OrderType = OrderTypes.Direct;
+                    Order.OrderType = OrderTypes.DirectOrder;
 
                 if (rbEdges.IsChecked.GetValueOrDefault(false))
-                    Order.OrderType = OrderTypes.Edges;
+                    Order.OrderType = OrderTypes.EdgeOrder;
 
                 // This runs after the kind is stored, so the rebuilt sequence follows the new
                 // choice.
@@ -85,16 +85,16 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
         {
             
             // If the order's kind is none of these four, no button gets checked here.
-            if (Order.OrderType == OrderTypes.Direct)
+            if (Order.OrderType == OrderTypes.DirectOrder)
                 rbDirect.IsChecked = true;
 
-            if (Order.OrderType == OrderTypes.Shapes)
+            if (Order.OrderType == OrderTypes.SpecifyingSurfacesAndEdgesOrder)
                 rbShapes.IsChecked = true;
 
-            if (Order.OrderType == OrderTypes.Simplified)
+            if (Order.OrderType == OrderTypes.SimplifiedOrder)
                 rbSimplified.IsChecked = true;
 
-            if (Order.OrderType == OrderTypes.Edges)
+            if (Order.OrderType == OrderTypes.EdgeOrder)
                 rbEdges.IsChecked = true;
         }
 

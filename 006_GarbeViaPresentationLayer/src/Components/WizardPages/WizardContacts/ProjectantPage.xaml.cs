@@ -5,6 +5,7 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardContacts {
 	using System.Windows.Controls.Primitives;
 	using System.Linq;
 	using GarbeVia.BusinessLayer;
+	using AppContext = GarbeVia.BusinessLayer.AppContext;
 	using GarbeVia.BusinessLayer.Model;
 	using GarbeVia.BusinessLayer.Repositories;
 	using GarbeVia.BusinessLayer.Services;
