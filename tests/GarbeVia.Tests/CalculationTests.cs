@@ -54,14 +54,15 @@ namespace GarbeVia.Tests
         [Fact]
         public void FailingRuleIsReportedWithItsCatalogueNumber()
         {
-            // Rule 6.2 needs the broken tile 6.1 in the price list; the other rules still get their counts.
+            // Rule 13.7 (glue) reads the entry of foil 13.6, which this price list lacks; the other rules
+            // still get their counts.
             Order order = GableRoofOrder();
-            order.Pricelist.Products.RemoveAll(product => product.CatalogNumber == "6.1");
+            order.Pricelist.Products.RemoveAll(product => product.CatalogNumber == "13.6");
 
             var error = Assert.Throws<CalculationException>(
                 () => ServicesRepository.Current.GetService<ICalculationService>().PerformCalculations(ref order));
 
-            Assert.Equal(new[] { "6.2" }, error.FailedProducts.Select(product => product.CatalogNumber));
+            Assert.Equal(new[] { "13.7" }, error.FailedProducts.Select(product => product.CatalogNumber));
             Assert.Equal(22, UnitCount(order, "7.2"));
         }
     }

@@ -19,7 +19,7 @@ namespace GarbeVia.Tests
         {
             Directory.CreateDirectory(folder);
             // As Settings.EntityFrameworkSqlCeConnectionString does, with a fresh folder in place of the profile.
-            connectionString = ConfigurationManager.ConnectionStrings["GarbeViaEntities"].ConnectionString.Replace(@"%AppData%\", folder + "/");
+            connectionString = ConfigurationManager.ConnectionStrings["GarbeViaEntities"].ConnectionString.Replace("%AppData%", folder);
         }
 
         public void Dispose()

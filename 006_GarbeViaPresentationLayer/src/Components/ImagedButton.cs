@@ -24,32 +24,29 @@ namespace GarbeVia.PresentationLayer.Components
             FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(ImagedButton), new FrameworkPropertyMetadata(typeof(ImagedButton)));            
         }
 
-        ImageSource _imageSource;
         /// <summary>
         /// Gets or sets an image source for this ImagedButton control.
         /// </summary>
         public ImageSource ImageSource
         {
-            get { return _imageSource; }
-            set { _imageSource = value; }
+            get { return (ImageSource)GetValue(ImageSourceProperty); }
+            set { SetValue(ImageSourceProperty, value); }
         }
-        Orientation _orientation;
         /// <summary>
         /// Gets or sets an orientation to render contents at ImagedButton control boundaries.
         /// </summary>
         public Orientation Orientation
         {
-            get { return _orientation; }
-            set { _orientation = value; }
+            get { return (Orientation)GetValue(OrientationProperty); }
+            set { SetValue(OrientationProperty, value); }
         }
-        double _imageMaxHeight;
         /// <summary>
         /// Gets or sets a maximum image height.
         /// </summary>
         public double ImageMaxHeight
         {
-            get { return _imageMaxHeight; }
-            set { _imageMaxHeight = value; }
+            get { return (double)GetValue(ImageMaxHeightProperty); }
+            set { SetValue(ImageMaxHeightProperty, value); }
         }
     }
 }

@@ -26,12 +26,10 @@ namespace GarbeVia.PresentationLayer.Components
             set { shape = value; }
         }
 
-        private string text;
-
         public string Text
         {
-            get { return text; }
-            set { text = value; }
+            get { return (string)GetValue(TextProperty); }
+            set { SetValue(TextProperty, value); }
         }
 
         private TypeDictionary forbiddenTypes;
@@ -81,7 +79,7 @@ namespace GarbeVia.PresentationLayer.Components
         {
             // The binding is applied only on Loaded, so whatever was set on DataBinding before
             // then takes effect. Its expression is kept so later checks can read its status.
-            result = valuebox.SetBinding(TextBox.TextProperty, DataBinding);
+            result = valuebox.SetBinding(CheckBox.IsCheckedProperty, DataBinding);
             var parent = UIHelper.TryFindParent<ShapeWindow>(this);
             if (parent == null) return;
             // Visibility is re-evaluated on every property change of the owning ShapeWindow, not

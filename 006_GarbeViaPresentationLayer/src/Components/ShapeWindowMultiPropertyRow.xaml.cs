@@ -26,7 +26,7 @@ namespace GarbeVia.PresentationLayer.Components
 			this.InitializeComponent();
 		}
 
-		public string Text { get => text; set => text = value; }
+		public string Text { get => (string)GetValue(TextProperty); set => SetValue(TextProperty, value); }
 		public static DependencyProperty TextProperty = DependencyProperty.RegisterAttached("Text", typeof(string),
 			typeof(ShapeWindowMultiPropertyRow), new FrameworkPropertyMetadata() { DefaultValue = null });
 
@@ -119,9 +119,11 @@ namespace GarbeVia.PresentationLayer.Components
 								parent.FirstFilled = false;
 							}
 						}
-
-						pseudoindex++;
 					}
+
+					// Counts every entry, with or without a binding, so it stays the entry's index
+					// in propertybox.Items.
+					pseudoindex++;
 				}
 
 				// An empty Values collection leaves SelectedIndex at -1 and the value box unbound.
@@ -167,8 +169,6 @@ namespace GarbeVia.PresentationLayer.Components
 				}
 			}
 		}
-
-		string text;
 
 		PropertyDictionary values;
 

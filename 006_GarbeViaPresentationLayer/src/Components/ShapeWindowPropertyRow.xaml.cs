@@ -35,7 +35,7 @@ namespace GarbeVia.PresentationLayer.Components
 		public bool Suspend { get => suspend; set => suspend = value; }
 
 		public object Shape { get => shape; set => shape = value; }
-		public string Text { get => text; set => text = value; }
+		public string Text { get => (string)GetValue(TextProperty); set => SetValue(TextProperty, value); }
 
 		public static DependencyProperty TextProperty = DependencyProperty.RegisterAttached("Text", typeof(string),
 			typeof(ShapeWindowPropertyRow), new FrameworkPropertyMetadata() { DefaultValue = null });
@@ -208,8 +208,6 @@ namespace GarbeVia.PresentationLayer.Components
 		bool suspend;
 
 		object shape;
-
-		string text;
 
 		TypeDictionary forbiddenTypes;
 

@@ -11,12 +11,6 @@ namespace GarbeVia.PresentationLayer.Components.Menus
     /// </summary>
     public partial class MenuItem : UserControl
     {
-        /// <summary>
-        /// Backing field for MenuItemImageUri, which the XAML icon binding reads through the
-        /// UserControl ancestor.
-        /// </summary>
-        System.Uri _menuItemImageUri;
-
         public static DependencyProperty IsSelectedProperty = DependencyProperty.RegisterAttached("IsSelected", typeof(bool), typeof(MenuItem), new FrameworkPropertyMetadata(null));
         public static DependencyProperty MenuItemTextProperty = DependencyProperty.RegisterAttached("MenuItemText", typeof(string), typeof(MenuItem), new FrameworkPropertyMetadata(null));
         public static DependencyProperty MenuItemImageUriProperty = DependencyProperty.RegisterAttached("MenuItemImageUri", typeof(Uri), typeof(MenuItem), new FrameworkPropertyMetadata(null));
@@ -26,10 +20,13 @@ namespace GarbeVia.PresentationLayer.Components.Menus
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The XAML icon binding reads this through the UserControl ancestor.
+        /// </summary>
         public System.Uri MenuItemImageUri
         {
-            get { return _menuItemImageUri; }
-            set { _menuItemImageUri = value; }
+            get { return (System.Uri)GetValue(MenuItemImageUriProperty); }
+            set { SetValue(MenuItemImageUriProperty, value); }
         }
         
         private void UserControlMouseEnter(object sender, MouseEventArgs e)
@@ -46,14 +43,13 @@ namespace GarbeVia.PresentationLayer.Components.Menus
             grdMain.Background = (SolidColorBrush)bc.ConvertFromString("#FFFAF1D9");            
         }
 
-        string _menuItemText;
         /// <summary>
         /// Gets or sets text value to show at the menu item.
         /// </summary>
         public string MenuItemText
         {
-            get{ return _menuItemText; }
-            set{ _menuItemText = value; }
+            get{ return (string)GetValue(MenuItemTextProperty); }
+            set{ SetValue(MenuItemTextProperty, value); }
         }
 
         /// <summary>
@@ -61,8 +57,6 @@ namespace GarbeVia.PresentationLayer.Components.Menus
         /// </summary>
         public bool IsSelected
         {
-            // Unlike the text and image properties, IsSelected is stored through its registered
-            // dependency property.
             get { return (bool)GetValue(IsSelectedProperty); }
             set { SetValue(IsSelectedProperty, value); }
         }

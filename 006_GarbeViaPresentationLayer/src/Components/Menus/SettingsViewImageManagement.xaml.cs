@@ -241,7 +241,7 @@ namespace GarbeVia.PresentationLayer.Components.Menus
                     else
                     {
                         
-                        MessageBox.Show(FindResource("SettingsViewHeaderImageImportError").ToString());
+                        MessageBox.Show(FindResource("SettingsViewFooterImageImportError").ToString());
                     }
                 }
 

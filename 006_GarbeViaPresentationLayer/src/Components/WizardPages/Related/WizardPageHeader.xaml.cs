@@ -8,19 +8,6 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.Related
     /// </summary>
     public partial class WizardPageHeader : UserControl
     {
-        #region Attributes
-
-
-        /// <summary>
-        /// The HeaderText and HeaderDescription wrappers read and write these fields, not the
-        /// registered properties, so values set through SetValue or a binding on HeaderTextProperty
-        /// are not returned by the wrappers.
-        /// </summary>
-        private string _header_text;
-        private string _header_description;
-
-        #endregion
-
         #region Properties
 
         #region Dependency Properties
@@ -44,10 +31,10 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.Related
         /// </summary>
         public string HeaderText
         {
-            get { return this._header_text; }
+            get { return (string)this.GetValue(HeaderTextProperty); }
             set
             {
-                this._header_text = value;
+                this.SetValue(HeaderTextProperty, value);
             }
         }
 
@@ -60,10 +47,10 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.Related
         /// </summary>
         public string HeaderDescription
         {
-            get { return this._header_description; }
+            get { return (string)this.GetValue(HeaderDescriptionProperty); }
             set
             {
-                this._header_description = value;
+                this.SetValue(HeaderDescriptionProperty, value);
             }
         }
 

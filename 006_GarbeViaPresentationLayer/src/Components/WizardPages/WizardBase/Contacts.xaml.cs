@@ -287,13 +287,14 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
             if (page == RegionalManagerPage)
             {
                 this.btnContinueContact.Visibility = System.Windows.Visibility.Collapsed;
-                this.tblNextContactText.Text = this.FindResource("WizardContactDirectOrder").ToString();
+                this.btnContinueDirect.Visibility = System.Windows.Visibility.Visible;
+                this.tblContinueDirectText.Text = this.FindResource("WizardContactDirectOrder").ToString();
                 this.imgNextContactIcon.Source = null;
                 // CanContinue validates every contact page, not just the manager page.
                 if(this.CanContinue )
-                    this.btnContinueContact.IsEnabled = true;
+                    this.btnContinueDirect.IsEnabled = true;
                 else
-                    this.btnContinueContact.IsEnabled = false;
+                    this.btnContinueDirect.IsEnabled = false;
 
 
                 this.imgPreviousContactIcon.Source = bitSponsorImage;

@@ -201,11 +201,11 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
                 {
                     foreach (var gable in ((BusinessLayer.Sides.IGable)surface).GableLeftProperty)
                     {
-                        stpGambleLeft.Children.Add(GetSurfaceSummaryItem(surface, gable, "Value", typeof(BusinessLayer.Sides.IGable)));
+                        stpGambleLeft.Children.Add(GetSurfaceSummaryItem(surface, gable, "Value", typeof(BusinessLayer.Calculables.IGableCalculable)));
                     }
                     foreach (var gable in ((BusinessLayer.Sides.IGable)surface).GableRightProperty)
                     {
-                        stpGambleRight.Children.Add(GetSurfaceSummaryItem(surface, gable, "Value", typeof(BusinessLayer.Sides.IRidge)));
+                        stpGambleRight.Children.Add(GetSurfaceSummaryItem(surface, gable, "Value", typeof(BusinessLayer.Calculables.IGableCalculable)));
                     }
                 }
 
@@ -213,7 +213,7 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
                 {
                     foreach (var edge in ((BusinessLayer.Sides.IEdge)surface).EdgeProperty)
                     {
-                        stpEdge.Children.Add(GetSurfaceSummaryItem(surface, edge, "Value", typeof(BusinessLayer.Sides.IEdge)));
+                        stpEdge.Children.Add(GetSurfaceSummaryItem(surface, edge, "Value", typeof(BusinessLayer.Calculables.IEdgeCalculable)));
                     }
                 }
 
@@ -221,7 +221,7 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
                 {
                     foreach (var valley in ((BusinessLayer.Sides.IValley)surface).ValleyProperty)
                     {
-                        stpValley.Children.Add(GetSurfaceSummaryItem(surface, valley, "Value", typeof(BusinessLayer.Sides.IValley)));
+                        stpValley.Children.Add(GetSurfaceSummaryItem(surface, valley, "Value", typeof(BusinessLayer.Calculables.IValleyCalculable)));
                     }
                 }
 
@@ -229,7 +229,7 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
                 {
                     foreach (var board in ((BusinessLayer.Sides.IBoard)surface).BoardProperty)
                     {
-                        stpBoard.Children.Add(GetSurfaceSummaryItem(surface, board, "Value", typeof(BusinessLayer.Sides.IRidge)));
+                        stpBoard.Children.Add(GetSurfaceSummaryItem(surface, board, "Value", typeof(BusinessLayer.Calculables.IBoardCalculable)));
                     }
                 }
             }
@@ -282,7 +282,7 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
                 {
                     foreach (var gutter in ((BusinessLayer.Sides.IGutter)surface).GutterProperty)
                     {
-                        stpBowGutter.Children.Add(GetSurfaceSummaryItem(surface, gutter, "Value", typeof(BusinessLayer.Sides.IGutter), true));
+                        stpBowGutter.Children.Add(GetSurfaceSummaryItem(surface, gutter, "Value", typeof(BusinessLayer.Calculables.IGutterCalculable), true));
                     }
                 }
 
@@ -290,7 +290,7 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
                 {
                     foreach (var ridge in ((BusinessLayer.Sides.IRidge)surface).RidgeProperty)
                     {
-                        stpBowRidge.Children.Add(GetSurfaceSummaryItem(surface, ridge, "Value", typeof(BusinessLayer.Sides.IRidge), true));
+                        stpBowRidge.Children.Add(GetSurfaceSummaryItem(surface, ridge, "Value", typeof(BusinessLayer.Calculables.IRidgeCalculable), true));
                     }
                 }
 
@@ -298,11 +298,11 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
                 {
                     foreach (var gable in ((BusinessLayer.Sides.IGable)surface).GableLeftProperty)
                     {
-                        stpBowGambleLeft.Children.Add(GetSurfaceSummaryItem(surface, gable, "Value", typeof(BusinessLayer.Sides.IGable), true));
+                        stpBowGambleLeft.Children.Add(GetSurfaceSummaryItem(surface, gable, "Value", typeof(BusinessLayer.Calculables.IGableCalculable), true));
                     }
                     foreach (var gable in ((BusinessLayer.Sides.IGable)surface).GableRightProperty)
                     {
-                        stpBowGambleRight.Children.Add(GetSurfaceSummaryItem(surface, gable, "Value", typeof(BusinessLayer.Sides.IRidge), true));
+                        stpBowGambleRight.Children.Add(GetSurfaceSummaryItem(surface, gable, "Value", typeof(BusinessLayer.Calculables.IGableCalculable), true));
                     }
                 }
 
@@ -310,7 +310,7 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
                 {
                     foreach (var edge in ((BusinessLayer.Sides.IEdge)surface).EdgeProperty)
                     {
-                        stpBowEdge.Children.Add(GetSurfaceSummaryItem(surface, edge, "Value", typeof(BusinessLayer.Sides.IEdge), true));
+                        stpBowEdge.Children.Add(GetSurfaceSummaryItem(surface, edge, "Value", typeof(BusinessLayer.Calculables.IEdgeCalculable), true));
                     }
                 }
 
@@ -318,7 +318,7 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
                 {
                     foreach (var valley in ((BusinessLayer.Sides.IValley)surface).ValleyProperty)
                     {
-                        stpBowValley.Children.Add(GetSurfaceSummaryItem(surface, valley, "Value", typeof(BusinessLayer.Sides.IValley), true));
+                        stpBowValley.Children.Add(GetSurfaceSummaryItem(surface, valley, "Value", typeof(BusinessLayer.Calculables.IValleyCalculable), true));
                     }
                 }
 
@@ -326,7 +326,7 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
                 {
                     foreach (var board in ((BusinessLayer.Sides.IBoard)surface).BoardProperty)
                     {
-                        stpBowBoard.Children.Add(GetSurfaceSummaryItem(surface, board, "Value", typeof(BusinessLayer.Sides.IRidge), true));
+                        stpBowBoard.Children.Add(GetSurfaceSummaryItem(surface, board, "Value", typeof(BusinessLayer.Calculables.IBoardCalculable), true));
                     }
                 }
             }
