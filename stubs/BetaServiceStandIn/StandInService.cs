@@ -9,6 +9,7 @@ using GarbeVia.BusinessLayer.BetaService;
 
 namespace BetaServiceStandIn
 {
+    // With exception details in faults, Mono hands the fault's message (e.g. USER_DELETED) on to the client.
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession, ConcurrencyMode = ConcurrencyMode.Single, IncludeExceptionDetailInFaults = true)]
     public class StandInService : IBetaService
     {

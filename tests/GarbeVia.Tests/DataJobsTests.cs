@@ -202,9 +202,14 @@ namespace GarbeVia.Tests
             string first = Settings.GetNextOrderNumber();
             string second = Settings.GetNextOrderNumber();
             Settings settings = Settings.DefaultSettings;
+            int issued = settings.TotalConfigurationCount;
             settings.LastConfigurationDate = DateTime.Now.AddMonths(-1);
             Settings.Save(settings);
             string restarted = Settings.GetNextOrderNumber();
+            // Numbers already issued in this run stay unique for the other tests.
+            settings = Settings.DefaultSettings;
+            settings.TotalConfigurationCount = issued;
+            Settings.Save(settings);
 
             Assert.StartsWith(month, first);
             Assert.Equal(long.Parse(first) + 1, long.Parse(second));

@@ -1,7 +1,9 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Xml.Linq;
 using DataTable2Excel.Operations;
 using Xunit;
@@ -12,9 +14,17 @@ namespace GarbeVia.Tests
     {
         private static readonly XNamespace Ss = "urn:schemas-microsoft-com:office:spreadsheet";
         private readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+        private readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+
+        // Mono's double.TryParse accepts "" under cs-CZ (which other tests set); .NET does not.
+        public ExcelExportTests()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+        }
 
         public void Dispose()
         {
+            Thread.CurrentThread.CurrentCulture = culture;
             File.Delete(file);
         }
 

@@ -111,6 +111,7 @@ namespace GarbeVia.Tests
         [Fact]
         public void OrderFileOfAnOlderVersionIsRefused()
         {
+            // As version 0.8, older than the oldest compatible 0.9, would have written it.
             Order order = OrderInput.New();
             typeof(ApplicationMetaInfo).GetField("applicationMinorVersion", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(order.ApplicationMetaInfo, 8);
             typeof(ApplicationMetaInfo).GetField("applicationMajorVersion", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(order.ApplicationMetaInfo, 0);

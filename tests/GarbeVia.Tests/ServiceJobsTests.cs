@@ -62,6 +62,7 @@ namespace GarbeVia.Tests
         public void Dispose()
         {
             Stop();
+            Directory.Delete(DataFolder, true);
         }
 
         /// <summary>
@@ -135,14 +136,25 @@ namespace GarbeVia.Tests
         }
 
         /// <summary>
+        /// A new order as the wizard starts it.
+        /// </summary>
+        private static Order NewOrder(string investor)
+        {
+            var order = Settings.GetDefaultOrder();
+            order.OrderNumber = Settings.GetNextOrderNumber();
+            order.Investor.Name = investor;
+            return order;
+        }
+
+        /// <summary>
         /// Stores an order of the logged-in user locally; returns its BetaOrderId.
         /// </summary>
         private static Guid SaveOrder(string investor)
         {
-            var order = Settings.GetDefaultOrder();
-            order.Investor.Name = investor;
+            var order = NewOrder(investor);
+            var stored = AppContext.Current.DataContext.BetaOrders.Select(item => item.BetaOrderId).ToList();
             Orders.SaveOrderIntoDatabase(order);
-            return AppContext.Current.DataContext.BetaOrderMetadatas.Single(item => item.OrderNumber == order.OrderNumber).BetaOrderId;
+            return AppContext.Current.DataContext.BetaOrders.Select(item => item.BetaOrderId).ToList().Except(stored).Single();
         }
 
         /// <summary>
@@ -328,8 +340,7 @@ namespace GarbeVia.Tests
         public void SendsAnEmailAndAnOrderThroughTheServiceAndRefusesTheEmailOffline()
         {
             LogIn("posta");
-            var order = Settings.GetDefaultOrder();
-            order.Investor.Name = "Investor Pošta";
+            var order = NewOrder("Investor Pošta");
             var pdf = Orders.GetExport(order, ExportTypes.InvestorPdf);
             var xls = Orders.GetExport(order, ExportTypes.InvestorXls);
             var subject = "Nabídka " + order.OrderNumber;
