@@ -131,14 +131,14 @@ namespace GarbeVia.BusinessLayer
             Order properOrder = transferOrder;            
             GarbeViaEntities dataContext = AppContext.Current.DataContext;
 
-            // The first call records default wish flags; later calls reset every known product to
-            // that flag and a zero count, so choices from a previously opened order do not leak
-            // into this one.
+            // The first call records the catalogue's default wish flags, as stored, not as an order
+            // already changed them; later calls reset every known product to that flag and a zero
+            // count, so choices from a previously opened order do not leak into this one.
             if (defaultProductStates == null)
             {
                 defaultProductStates = new Dictionary<string, bool?>();
 
-                foreach (var p in dataContext.Products)
+                foreach (var p in dataContext.Products.Execute(System.Data.Entity.Core.Objects.MergeOption.NoTracking))
                 {
                     if (!defaultProductStates.ContainsKey(p.CatalogNumber))
                     {

@@ -8,7 +8,7 @@ namespace GarbeVia.BusinessLayer.Model
 {
     /// <summary>
     /// Entity for one catalogue item; ProductId is the key and ProductBranchId the foreign key
-    /// to its branch. UnitCount and DoesWant are per-order working values and are not mapped.
+    /// to its branch. UnitCount is a per-order working value and is not mapped.
     /// </summary>
     [EdmEntityType(NamespaceName="GarbeViaModel", Name="Product")]
     [Serializable()]
@@ -193,9 +193,11 @@ namespace GarbeVia.BusinessLayer.Model
         private double _UnitCount;
 
         /// <summary>
-        /// Whether the current order wants the product; null when nobody has chosen. It is not
-        /// mapped.
+        /// Whether the current order wants the product. Loaded from the catalogue, whose value is
+        /// the product's default wish flag; the setter reports no change, so an order's choice is
+        /// never written back.
         /// </summary>
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
         public bool? DoesWant
         {
             get { return this._DoesWant; }

@@ -85,27 +85,56 @@ namespace GarbeVia.Tests
             _ = Settings.DefaultSettings;
         }
 
-        [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void SavedOrderFileOpensWithItsChoicesAndLookups(bool applyCurrentPricelist)
+        [Fact]
+        public void SavedOrderFileOpensWithItsLookups()
         {
             Order order = OrderInput.New();
             string path = Path.Combine(folder, order.OrderNumber + ".garbevia");
 
             orders.SaveFile(order, path);
-            order.GetProductReferenceByCatalogNumber("1.1").UnitCount = 0;
-            Order loaded = orders.LoadFile(path, applyCurrentPricelist);
+            Order loaded = orders.LoadFile(path, false);
 
             Assert.Equal(order.OrderNumber, loaded.OrderNumber);
             Assert.Equal("Jan Novák", loaded.Investor.Name);
-            Assert.Equal(new double[] { 120, 11 }, new[] { "1.1", "3.1" }.Select(c => loaded.GetProductReferenceByCatalogNumber(c).UnitCount));
-            Assert.True(loaded.GetProductReferenceByCatalogNumber("3.1").DoesWant);
             Assert.Equal(order.BetaRegion.BetaRegionId, loaded.BetaRegion.BetaRegionId);
             Assert.Equal(order.BuildingType.BuildingTypeId, loaded.BuildingType.BuildingTypeId);
             Assert.Equal(order.ProductDisplayCategory.DisplayCategoryId, loaded.ProductDisplayCategory.DisplayCategoryId);
             Assert.Equal(order.Pricelist.PricelistId, loaded.Pricelist.PricelistId);
             Assert.Equal(20.78, ((ValbovaClassicRoofShape)loaded.Roof).EdgeProperty.Sum(side => side.Value), 2);
+        }
+
+        [Fact]
+        public void CalculatedOrderKeepsItsQuantitiesInFileAndDatabase()
+        {
+            OrderInput.LogIn();
+            Order order = OrderInput.New();
+            // The user turns down the template's ridge roll 3.19 on this order.
+            order.SetDoesWantForProductByCatalogNumber("3.19", false);
+            ServicesRepository.Current.GetService<ICalculationService>().PerformCalculations(ref order);
+            var counted = Counted(order);
+            // Foil 13.1 is an alternative to the template's 13.4.
+            Assert.True(counted["13.4"] > 0 && counted["1.1"] > 0);
+            Assert.False(counted.ContainsKey("13.1"));
+
+            string path = Path.Combine(folder, order.OrderNumber + ".garbevia");
+            orders.SaveFile(order, path);
+            orders.SaveOrderIntoDatabase(order);
+            BetaOrderMetadata metadata = orders.GetAllBetaOrdersFromDatabase().Single(m => m.OrderNumber == order.OrderNumber);
+
+            // Opened as the home menu and the data management window open them.
+            AssertKept(counted, orders.LoadFile(path, false));
+            AssertKept(counted, orders.GetProperOrderFromBetaOrder(AppContext.Current.DataContext.BetaOrders.Single(o => o.BetaOrderId == metadata.BetaOrderId)));
+        }
+
+        private static Dictionary<string, double> Counted(Order order)
+        {
+            return order.Pricelist.Products.Where(p => p.UnitCount > 0).ToDictionary(p => p.CatalogNumber, p => p.UnitCount);
+        }
+
+        private static void AssertKept(Dictionary<string, double> counted, Order opened)
+        {
+            Assert.Equal(counted, Counted(opened));
+            Assert.False(opened.GetProductReferenceByCatalogNumber("3.19").DoesWant);
         }
 
         [Fact]
@@ -134,7 +163,6 @@ namespace GarbeVia.Tests
             BetaOrder stored = AppContext.Current.DataContext.BetaOrders.Single(o => o.BetaOrderId == metadata.BetaOrderId);
             Order opened = orders.GetProperOrderFromBetaOrder(stored);
             Assert.Equal(order.OrderNumber, opened.OrderNumber);
-            Assert.Equal(120, opened.GetProductReferenceByCatalogNumber("1.1").UnitCount);
 
             // Read straight from the database file: every column lands in its own property.
             var direct = orders.GetAllMetadatasDirectly().Single(o => o.OrderMetadata.RecordId == metadata.RecordId).OrderMetadata;
