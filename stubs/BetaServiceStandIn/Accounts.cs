@@ -103,7 +103,8 @@ namespace BetaServiceStandIn
         }
 
         /// <summary>
-        /// Sets a new password hash: on one's own account, or as the administrator of the account's company.
+        /// Sets a new password hash: on one's own account, as the administrator of the account's company, or as a
+        /// beta user (the users overview of every company).
         /// </summary>
         public void ChangePassword(ServiceUser changedBy, Guid userId, byte[] passwordHash)
         {
@@ -111,7 +112,7 @@ namespace BetaServiceStandIn
             {
                 var user = users.FirstOrDefault(item => item.UserId == userId);
                 if (user == null) throw new FaultException("USER_NOT_FOUND");
-                if (changedBy.UserId != userId && !(changedBy.IsCompanyAdministrator && changedBy.CompanyId == user.CompanyId))
+                if (changedBy.UserId != userId && !settings.IsBetaUser(changedBy.UserName) && !(changedBy.IsCompanyAdministrator && changedBy.CompanyId == user.CompanyId))
                     throw new FaultException("FORBIDDEN");
                 user.UserPassword = passwordHash;
                 user.LastChange = DateTime.Now;
@@ -166,7 +167,7 @@ namespace BetaServiceStandIn
         {
             var table = new DataTable("Users");
             table.Columns.Add("UserId", typeof(Guid));
-            foreach (var name in new[] { "UserName", "Name", "Surname", "Email", "PhoneNumber", "Company" })
+            foreach (var name in new[] { "UserName", "Name", "Surname", "Email", "PhoneNumber", "CompanyName" })
                 table.Columns.Add(name, typeof(string));
             foreach (var name in new[] { "IsCompanyAdministrator", "IsBetaUser", "Deleted" })
                 table.Columns.Add(name, typeof(bool));

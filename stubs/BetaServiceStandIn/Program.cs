@@ -1,5 +1,6 @@
-// Stand-in for the remote service behind IBetaService: the console host (WCF net.tcp endpoint plus the HTTP connectivity answer).
+// Stand-in for the remote service behind IBetaService: the console host (WCF net.tcp endpoint plus the HTTP connectivity answer and update download).
 using System;
+using System.IO;
 using System.ServiceModel;
 using System.Threading;
 using System.Xml;
@@ -27,7 +28,8 @@ namespace BetaServiceStandIn
                 MaxBufferSize = int.MaxValue,
                 ReaderQuotas = XmlDictionaryReaderQuotas.Max
             };
-            using (new ConnectivityResponder(settings.ConnectivityAddress))
+            using (new ConnectivityResponder(settings.ConnectivityAddress, settings.CurrentVersionInstallerUrl,
+                                             Path.Combine(settings.DataFolder, settings.CurrentVersionInstallerFile)))
             {
                 var host = new ServiceHost(typeof(StandInService));
                 host.AddServiceEndpoint(typeof(IBetaService), binding, settings.Address);

@@ -14,6 +14,7 @@ namespace BetaServiceStandIn
         public string[] BetaUsers { get; private set; }
         public string CurrentVersion { get; private set; }
         public string CurrentVersionInstallerUrl { get; private set; }
+        public string CurrentVersionInstallerFile { get; private set; }
         public string OrderRecipient { get; private set; }
         public string AdvertisementFile { get; private set; }
 
@@ -34,6 +35,7 @@ namespace BetaServiceStandIn
                 BetaUsers = Read("betaUsers", "beta").Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries).Select(item => item.Trim()).ToArray(),
                 CurrentVersion = Read("currentVersion", "1.10"),
                 CurrentVersionInstallerUrl = Read("currentVersionInstallerUrl", "http://localhost:8734/Service/GarbeViaSetup.msi"),
+                CurrentVersionInstallerFile = Read("currentVersionInstallerFile", "GarbeViaSetup.msi"),
                 OrderRecipient = Read("orderRecipient", "orders@localhost"),
                 AdvertisementFile = Read("advertisementFile", "advertisement.png")
             };

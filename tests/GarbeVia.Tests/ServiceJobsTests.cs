@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
@@ -374,17 +375,50 @@ namespace GarbeVia.Tests
         }
 
         [Fact]
-        public void ReportsTheCurrentVersionAndTakesAChangedPassword()
+        public void ListsTheUsersOfEveryCompanyToABetaUserInTheColumnsTheOverviewReads()
         {
-            var user = LogIn("zmena");
+            var user = RegisterOnService("prehled");
+            LogIn("beta");
 
-            var version = AppContext.Current.BetaService.GetCurrentVersionInfo();
-            Assert.Equal(ApplicationMetaInfo.GetCurrentApplicationMetaInfo().ApplicationVersion, version.CurrentVersion);
-            Assert.Equal("http://localhost:8734/Service/GarbeViaSetup.msi", version.CurrentVersionInstallerUrl);
+            // As SettingsViewUsers.GenerateUsers reads each row.
+            var row = AppContext.Current.BetaService.GetUsersOverview().Tables[0].Rows.Cast<DataRow>().Single(item => new Guid(item["UserId"].ToString()) == user.UserId);
+            Assert.Equal(new[] { "prehled", "Jan", "prehled", "prehled@example.cz", "", "Firma prehled" },
+                         new[] { "UserName", "Name", "Surname", "Email", "PhoneNumber", "CompanyName" }.Select(column => row[column].ToString()));
+        }
 
+        [Fact]
+        public void LetsABetaUserChangeThePasswordOfAnotherCompanysUser()
+        {
+            var user = RegisterOnService("zmena");
+            LogIn("beta");
+
+            // As ChangeUserPasswordWindow does for the user selected in the overview.
             AppContext.Current.BetaService.ChangeUserPassword(user.UserId, Users.ComputeHash("nove-heslo"), "nove-heslo");
             Assert.True(Login.Login("zmena", "nove-heslo"));
             Assert.False(Login.Login("zmena", Password));
+        }
+
+        [Fact]
+        public void DownloadsTheUpdateFromTheAddressOfTheVersionInfo()
+        {
+            var installer = Enumerable.Range(0, 300000).Select(i => (byte)(i * 31 % 251)).ToArray();
+            var exe = typeof(BetaServiceStandIn.Program).Assembly.Location;
+            File.WriteAllBytes(Path.Combine(standIn.DataFolder, ConfigurationManager.OpenExeConfiguration(exe).AppSettings.Settings["currentVersionInstallerFile"].Value), installer);
+            var url = AppContext.Current.BetaService.GetCurrentVersionInfo().CurrentVersionInstallerUrl;
+
+            // As UpdateWindow downloads it: the length from a first response, then the stream through a buffer of that length.
+            var response = (HttpWebResponse)WebRequest.Create(new Uri(url)).GetResponse();
+            response.Close();
+            var buffer = new byte[response.ContentLength];
+            var downloaded = new MemoryStream();
+            using (var client = new WebClient())
+            using (var input = client.OpenRead(new Uri(url)))
+            {
+                int bytesRead;
+                while ((bytesRead = input.Read(buffer, 0, buffer.Length)) > 0)
+                    downloaded.Write(buffer, 0, bytesRead);
+            }
+            Assert.Equal(installer, downloaded.ToArray());
         }
 
         [Fact]
