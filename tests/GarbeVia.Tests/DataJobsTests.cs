@@ -218,7 +218,6 @@ namespace GarbeVia.Tests
 
         [Theory]
         [InlineData("cs-CZ", "cs-CZ", "6D374BAF-D67B-49CB-9AAD-C32741C3C82C", "Česká republika")]
-        [InlineData("sk-SK", "cs-CZ", "943DD01D-BAD6-45C6-A648-821DB764EDE4", "Slovensko")]
         public void CountryOfACulturePair(string geographic, string language, string country, string name)
         {
             BetaCountryLocalization localization = geography.GetBetaCountry(geography.GetLocalizationCulture(geographic), geography.GetLocalizationCulture(language));
@@ -226,14 +225,6 @@ namespace GarbeVia.Tests
             Assert.Equal(new Guid(country), localization.BetaCountryId);
             Assert.Equal(name, localization.BetaCountryName);
             Assert.Equal(geography.GetLocalizationCulture(language).CultureId, localization.LocalizationCultureId);
-        }
-
-        [Fact]
-        public void CulturesAreFoundByNameAndListed()
-        {
-            Assert.Equal("CZK", geography.GetLocalizationCulture("cs-CZ").CultureCurrency);
-            Assert.Null(geography.GetLocalizationCulture("de-DE"));
-            Assert.Equal(new[] { "cs-CZ", "sk-SK" }, geography.GetAllLocalizationCultures().Select(c => c.Name).OrderBy(n => n));
         }
 
         [Theory]

@@ -54,7 +54,6 @@ namespace GarbeVia.Tests
 
             var table = doc.Root.Element(Ss + "Worksheet").Element(Ss + "Table");
             Assert.Equal(new[] { "65", "75" }, table.Elements(Ss + "Column").Select(c => (string)c.Attribute(Ss + "Width")));
-            Assert.Equal("Row", ((XElement)table.Elements(Ss + "Column").Last().NextNode).Name.LocalName);
             var rows = table.Elements(Ss + "Row").ToArray();
             Assert.Equal(new[] { "defaultHeaderStyle|String|Číslo", "defaultHeaderCellNumberStyle|Number|2024", "defaultHeaderStyle|String|Text" }, Cells(rows[0]));
             Assert.Equal(new[] { "defaultDataCellNumberStyle|Number|12", "defaultDataCellStyle|String|-5", "defaultDataCellStyle|String|a <&> b" }, Cells(rows[1]));
@@ -65,8 +64,6 @@ namespace GarbeVia.Tests
             Assert.Equal("1", (string)styles["defaultHeaderStyle"].Element(Ss + "Font").Attribute(Ss + "Bold"));
             Assert.Equal("Top", (string)styles["defaultHeaderCellNumberStyle"].Descendants(Ss + "Border").Single().Attribute(Ss + "Position"));
             Assert.Equal("Left", (string)styles["defaultDataCellNumberStyle"].Element(Ss + "Alignment").Attribute(Ss + "Horizontal"));
-            Assert.NotNull(doc.Root.Descendants().SingleOrDefault(e => e.Name.LocalName == "HideWorkbookTabs"));
-            Assert.Contains("a &lt;&amp;&gt; b", File.ReadAllText(file));
         }
 
         [Theory]

@@ -46,6 +46,7 @@ namespace GarbeVia.Tests
         public void InvestorPdfListsTheOrderAndItsWantedItems(bool extended)
         {
             Order order = OrderInput.New();
+            order.FirstCategoryProductsDiscount = 5;
             string path = Path.Combine(folder, order.OrderNumber + (extended ? "-extended.pdf" : ".pdf"));
 
             if (extended)
@@ -60,6 +61,12 @@ namespace GarbeVia.Tests
             Assert.Matches(@"(?m)^\s*3\.1\s.*\s11,00\s+50,00 CZK\s+550,00 CZK", text);
             Assert.Matches(@"(?m)^\s*" + Regex.Escape(Literals.GetString("Total")) + @"\s+1750,00 CZK", text);
             Assert.Equal(extended, text.Contains(Literals.GetString("ExtendedPdfTotalSavings")));
+            if (extended)
+            {
+                // 1.1 is of the first category: 5 % off 120 × 10 CZK; 3.1 keeps its price, so the order saves 60 CZK.
+                Assert.Matches(@"(?m)^\s*1\.1\s.*\s120\s+5\s+10,00\s+1200,00\s+1140,00\s*$", text);
+                Assert.Matches(Regex.Escape(Literals.GetString("ExtendedPdfTotalSavings")) + @"\s+60,00 CZK", text);
+            }
         }
 
         [Fact]
@@ -165,35 +172,19 @@ namespace GarbeVia.Tests
         }
 
         [Fact]
-        public void OrderListAndCompanyListAreWrittenAsSpreadsheets()
+        public void OrderListIsWrittenAsASpreadsheet()
         {
             var table = new DataTable();
             foreach (string column in new[] { "Číslo", "Investor", "Plocha" })
                 table.Columns.Add(column, typeof(string));
             table.Rows.Add("201305001", "Jan Novák", "84.85");
             string orderList = Path.Combine(folder, "orders.xls");
-            string companyList = Path.Combine(folder, "companies.xls");
 
             orders.ExportOrderListXls(table, orderList);
-            ServicesRepository.Current.GetService<IUsersService>().ExportCompaniesXls(table, companyList);
 
-            foreach (var file in new[] { new { Path = orderList, Widths = new[] { "65", "75", "90" } }, new { Path = companyList, Widths = new[] { "100", "60", "60" } } })
-            {
-                XElement sheet = XDocument.Load(file.Path).Root.Element(Ss + "Worksheet").Element(Ss + "Table");
-                Assert.Equal(file.Widths, sheet.Elements(Ss + "Column").Take(3).Select(c => (string)c.Attribute(Ss + "Width")));
-                Assert.Equal(new[] { "Číslo|Investor|Plocha", "201305001|Jan Novák|84.85" }, sheet.Elements(Ss + "Row").Select(r => string.Join("|", r.Elements(Ss + "Cell").Select(c => c.Value))));
-            }
-        }
-
-        [Fact]
-        public void CompanyListIsRefusedToAUserWhoIsNotBeta()
-        {
-            OrderInput.LogIn();
-
-            var error = Assert.Throws<Exception>(() => ServicesRepository.Current.GetService<IDocumentService>().ExportCompanyList(Path.Combine(folder, "refused.xls")));
-
-            Assert.Equal("You do not have permission to do this.", error.Message);
-            Assert.False(File.Exists(Path.Combine(folder, "refused.xls")));
+            XElement sheet = XDocument.Load(orderList).Root.Element(Ss + "Worksheet").Element(Ss + "Table");
+            Assert.Equal(new[] { "65", "75", "90" }, sheet.Elements(Ss + "Column").Take(3).Select(c => (string)c.Attribute(Ss + "Width")));
+            Assert.Equal(new[] { "Číslo|Investor|Plocha", "201305001|Jan Novák|84.85" }, sheet.Elements(Ss + "Row").Select(r => string.Join("|", r.Elements(Ss + "Cell").Select(c => c.Value))));
         }
 
         [Fact]

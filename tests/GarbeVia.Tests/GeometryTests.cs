@@ -96,7 +96,7 @@ namespace GarbeVia.Tests
         }
 
         // Wing spanned by Lengths[2] at 30° (hip offset 3, ridge 4): 7 × 3.464 + 4 × 3.464 + 6 × 1.732 / 0.5 / 2 = 48.497;
-        // wing spanned by Lengths[1] at 60° (ridge 2): 5 × 6 + 2 × 6 + 6 × 5.196 / 0.866 / 2 = 60. The slip gave 95.818.
+        // wing spanned by Lengths[1] at 60° (ridge 2): 5 × 6 + 2 × 6 + 6 × 5.196 / 0.866 / 2 = 60.
         [Fact]
         public void LHipRoofUsesEachWingsOwnPitch()
         {

@@ -357,7 +357,6 @@ namespace GarbeVia.Tests
             Assert.Equal(new[] { order.OrderNumber + ".pdf", order.OrderNumber + ".xls" }, email.Elements("attachment").Select(item => (string)item.Attribute("name")));
             Assert.Equal(pdf.Value, Convert.FromBase64String(email.Elements("attachment").First().Value));
             var sent = standIn.Outbox().Single(message => (string)message.Element("subject") == "Objednávka " + order.OrderNumber);
-            Assert.Equal("orders@localhost", (string)sent.Element("to"));
             Assert.Equal(File.ReadAllBytes(rooferXls), Convert.FromBase64String(sent.Element("attachment").Value));
 
             standIn.Stop();

@@ -278,7 +278,7 @@ namespace GarbeVia.PresentationLayer.Windows
         }
 
         /// <summary>
-        /// Runs once the row's order has been downloaded. The row is marked Offline before the
+        /// Runs once the row's order has been downloaded. The row is marked Downloaded before the
         /// wizard opens.
         /// </summary>
         private void syncObject_OrderDownloadEndForOpening(object sender, EventArgs e)
