@@ -110,6 +110,7 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
         /// </summary>
         public void PagePreparation()
         {
+            ((Converters.ProductToColumnValueConverter)FindResource("columnValueConverter")).Order = this.Order;
             List<Product> productsource = this.Order.Pricelist.Products;
             // Sorts the pricelist's own product list in place. The view wraps that same list, so
             // the grid edits the order's products directly.
