@@ -382,7 +382,7 @@ INSERT INTO Prices VALUES ('a13e90c2-1cef-5201-a4df-7a86127245d4', '94682ccb-be5
 INSERT INTO Products VALUES ('9bd67ab7-1b97-5d42-b0e2-28a5a1f390c4', '7116d0ec-f6f1-52cf-88a1-bba66c0e917f', '3.4', '2012-01-01 00:00:00', 0);
 INSERT INTO ProductLocalizations VALUES ('4f10da4c-a3dd-5731-89f6-d7a336253c1c', '0c755a9d-e60c-5056-902d-8dace32825e9', '9bd67ab7-1b97-5d42-b0e2-28a5a1f390c4', 'Hřebenáč koncový vítr', 'ks', '2012-01-01 00:00:00');
 INSERT INTO Prices VALUES ('f61d0944-83c4-5b29-adc7-9e46be5d2349', '94682ccb-be51-40a5-80b4-c20fc444a0bc', '9bd67ab7-1b97-5d42-b0e2-28a5a1f390c4', '4ac6d1c6-0bf9-497f-804e-97cb53fd0578', 80.00, '2012-01-01 00:00:00');
-INSERT INTO Products VALUES ('6abb3db3-057a-5692-9644-424d79d422c7', '7116d0ec-f6f1-52cf-88a1-bba66c0e917f', '3.5', '2012-01-01 00:00:00', 1);
+INSERT INTO Products VALUES ('6abb3db3-057a-5692-9644-424d79d422c7', '7116d0ec-f6f1-52cf-88a1-bba66c0e917f', '3.5', '2012-01-01 00:00:00', 0);
 INSERT INTO ProductLocalizations VALUES ('01b35cb7-00c0-5a12-aafd-c45150e0c0f8', '0c755a9d-e60c-5056-902d-8dace32825e9', '6abb3db3-057a-5692-9644-424d79d422c7', 'Hřebenáč křížový X', 'ks', '2012-01-01 00:00:00');
 INSERT INTO Prices VALUES ('2a1fdae1-8c62-5143-b0da-0789f9ba3c85', '94682ccb-be51-40a5-80b4-c20fc444a0bc', '6abb3db3-057a-5692-9644-424d79d422c7', '4ac6d1c6-0bf9-497f-804e-97cb53fd0578', 90.00, '2012-01-01 00:00:00');
 INSERT INTO Products VALUES ('527c4e93-c0c9-5cb4-86ad-e3272cf84056', '7116d0ec-f6f1-52cf-88a1-bba66c0e917f', '3.6', '2012-01-01 00:00:00', 0);
@@ -469,7 +469,7 @@ INSERT INTO Prices VALUES ('61ab6943-3804-562f-83b3-5b341be4a954', '94682ccb-be5
 INSERT INTO Products VALUES ('cef923d6-7099-5174-b536-8df5d76ced57', '7116d0ec-f6f1-52cf-88a1-bba66c0e917f', '5.4', '2012-01-01 00:00:00', 0);
 INSERT INTO ProductLocalizations VALUES ('158300ee-5c10-5402-83a7-4b9cabf5d2e6', '0c755a9d-e60c-5056-902d-8dace32825e9', 'cef923d6-7099-5174-b536-8df5d76ced57', 'Taška pultová okrajová pravá', 'ks', '2012-01-01 00:00:00');
 INSERT INTO Prices VALUES ('b25d767a-aba2-59d6-8912-d226d3e4a1ae', '94682ccb-be51-40a5-80b4-c20fc444a0bc', 'cef923d6-7099-5174-b536-8df5d76ced57', '4ac6d1c6-0bf9-497f-804e-97cb53fd0578', 370.00, '2012-01-01 00:00:00');
-INSERT INTO Products VALUES ('f54a2a50-6182-58ef-b1d0-6c5b636fcb49', '7116d0ec-f6f1-52cf-88a1-bba66c0e917f', '5.5', '2012-01-01 00:00:00', 1);
+INSERT INTO Products VALUES ('f54a2a50-6182-58ef-b1d0-6c5b636fcb49', '7116d0ec-f6f1-52cf-88a1-bba66c0e917f', '5.5', '2012-01-01 00:00:00', 0);
 INSERT INTO ProductLocalizations VALUES ('477d47ed-f2d9-5ee5-b1f6-b11cd0b6b408', '0c755a9d-e60c-5056-902d-8dace32825e9', 'f54a2a50-6182-58ef-b1d0-6c5b636fcb49', 'Hřebenový těsnicí prvek', 'ks', '2012-01-01 00:00:00');
 INSERT INTO Prices VALUES ('97594f85-ce6d-589c-b506-57e3abaca13e', '94682ccb-be51-40a5-80b4-c20fc444a0bc', 'f54a2a50-6182-58ef-b1d0-6c5b636fcb49', '4ac6d1c6-0bf9-497f-804e-97cb53fd0578', 380.00, '2012-01-01 00:00:00');
 INSERT INTO Products VALUES ('b8f60c4f-b11c-5480-8213-18401a0cd459', '7116d0ec-f6f1-52cf-88a1-bba66c0e917f', '6.1', '2012-01-01 00:00:00', 0);
@@ -649,10 +649,10 @@ INSERT INTO Prices VALUES ('50c0a60c-aea9-5bd8-808e-2946138ca9ab', '94682ccb-be5
 INSERT INTO Products VALUES ('c253c066-a21e-54d8-9da2-e779c60a35da', '865c2048-db8b-5eee-b96c-b119cff33510', '13.17', '2012-01-01 00:00:00', 0);
 INSERT INTO ProductLocalizations VALUES ('3f7b5425-cf06-5e96-b062-68c2f8e598a8', '0c755a9d-e60c-5056-902d-8dace32825e9', 'c253c066-a21e-54d8-9da2-e779c60a35da', 'Hydroizolační fólie Sunflex Contact', 'm2', '2012-01-01 00:00:00');
 INSERT INTO Prices VALUES ('0b15902e-8a9b-5f02-9559-3742d3b90d97', '94682ccb-be51-40a5-80b4-c20fc444a0bc', 'c253c066-a21e-54d8-9da2-e779c60a35da', '4ac6d1c6-0bf9-497f-804e-97cb53fd0578', 970.00, '2012-01-01 00:00:00');
-INSERT INTO Products VALUES ('d3f663b1-fed8-5c0d-8e60-d96e6e31fb7f', '1e829ca7-44e0-5b0b-a7ad-8df888afe603', '14.1', '2012-01-01 00:00:00', 1);
+INSERT INTO Products VALUES ('d3f663b1-fed8-5c0d-8e60-d96e6e31fb7f', '1e829ca7-44e0-5b0b-a7ad-8df888afe603', '14.1', '2012-01-01 00:00:00', 0);
 INSERT INTO ProductLocalizations VALUES ('1771eecb-b892-5ac5-b0c3-3ba2775ab540', '0c755a9d-e60c-5056-902d-8dace32825e9', 'd3f663b1-fed8-5c0d-8e60-d96e6e31fb7f', 'Topflex', 'ks', '2012-01-01 00:00:00');
 INSERT INTO Prices VALUES ('6dc28ed3-5004-5aa2-bcda-3b82b1812487', '94682ccb-be51-40a5-80b4-c20fc444a0bc', 'd3f663b1-fed8-5c0d-8e60-d96e6e31fb7f', '4ac6d1c6-0bf9-497f-804e-97cb53fd0578', 980.00, '2012-01-01 00:00:00');
-INSERT INTO Products VALUES ('2de76399-42d9-5aae-88c0-2fc503fedcf2', '1e829ca7-44e0-5b0b-a7ad-8df888afe603', '14.2', '2012-01-01 00:00:00', 1);
+INSERT INTO Products VALUES ('2de76399-42d9-5aae-88c0-2fc503fedcf2', '1e829ca7-44e0-5b0b-a7ad-8df888afe603', '14.2', '2012-01-01 00:00:00', 0);
 INSERT INTO ProductLocalizations VALUES ('345c64d1-cbfd-5376-acea-1ffc3404f236', '0c755a9d-e60c-5056-902d-8dace32825e9', '2de76399-42d9-5aae-88c0-2fc503fedcf2', 'Krycí lišta Topflexu', 'ks', '2012-01-01 00:00:00');
 INSERT INTO Prices VALUES ('4f0fdc10-db8e-5a5e-8d0d-b366a724be55', '94682ccb-be51-40a5-80b4-c20fc444a0bc', '2de76399-42d9-5aae-88c0-2fc503fedcf2', '4ac6d1c6-0bf9-497f-804e-97cb53fd0578', 990.00, '2012-01-01 00:00:00');
 INSERT INTO Products VALUES ('6243d6b1-e03e-5587-b0a9-652401d49aa4', 'e22b5ced-e8a1-5ed0-b6ca-79d3b3a9c5cc', '15.1', '2012-01-01 00:00:00', 1);
@@ -670,7 +670,7 @@ INSERT INTO Prices VALUES ('0d6fc343-acdc-5513-b2c3-8039979622f0', '94682ccb-be5
 INSERT INTO Products VALUES ('1b3814a8-c291-5edf-9568-69df9ebc2413', 'e22b5ced-e8a1-5ed0-b6ca-79d3b3a9c5cc', '15.5', '2012-01-01 00:00:00', 1);
 INSERT INTO ProductLocalizations VALUES ('679d95ae-fff9-524e-a040-1bd211ad13c8', '0c755a9d-e60c-5056-902d-8dace32825e9', '1b3814a8-c291-5edf-9568-69df9ebc2413', 'Spony', 'bal', '2012-01-01 00:00:00');
 INSERT INTO Prices VALUES ('989a76c3-190e-5939-be7f-e81ab2685ffb', '94682ccb-be51-40a5-80b4-c20fc444a0bc', '1b3814a8-c291-5edf-9568-69df9ebc2413', '4ac6d1c6-0bf9-497f-804e-97cb53fd0578', 1040.00, '2012-01-01 00:00:00');
-INSERT INTO Products VALUES ('2229db20-d933-5d4b-8714-c5afae663a58', 'e22b5ced-e8a1-5ed0-b6ca-79d3b3a9c5cc', '15.6', '2012-01-01 00:00:00', 1);
+INSERT INTO Products VALUES ('2229db20-d933-5d4b-8714-c5afae663a58', 'e22b5ced-e8a1-5ed0-b6ca-79d3b3a9c5cc', '15.6', '2012-01-01 00:00:00', 0);
 INSERT INTO ProductLocalizations VALUES ('439e6d08-d540-5680-a89e-d61280bbe003', '0c755a9d-e60c-5056-902d-8dace32825e9', '2229db20-d933-5d4b-8714-c5afae663a58', 'Příchytka tašky', 'ks', '2012-01-01 00:00:00');
 INSERT INTO Prices VALUES ('5283fa42-ce48-5c84-98f3-abe0f8afcf17', '94682ccb-be51-40a5-80b4-c20fc444a0bc', '2229db20-d933-5d4b-8714-c5afae663a58', '4ac6d1c6-0bf9-497f-804e-97cb53fd0578', 1050.00, '2012-01-01 00:00:00');
 INSERT INTO Products VALUES ('f31ba39e-ec49-52d4-8fe6-fb2903c1c6e5', '5658c495-e980-5e81-8024-b8d9e44d6627', '16.1', '2012-01-01 00:00:00', 1);
