@@ -532,7 +532,7 @@ INSERT INTO Prices VALUES ('026dec70-ec38-59b2-8111-12653fe72a72', '94682ccb-be5
 INSERT INTO Products VALUES ('4b3ead29-6b68-5607-834d-9bdd6c3058da', '7116d0ec-f6f1-52cf-88a1-bba66c0e917f', '9.2', '2012-01-01 00:00:00', 0);
 INSERT INTO ProductLocalizations VALUES ('76662b09-8882-5586-8c04-01a018f32c40', '0c755a9d-e60c-5056-902d-8dace32825e9', '4b3ead29-6b68-5607-834d-9bdd6c3058da', 'Protisněhová zábrana', 'ks', '2012-01-01 00:00:00');
 INSERT INTO Prices VALUES ('8d6c249a-d952-555e-a496-d13fb638151d', '94682ccb-be51-40a5-80b4-c20fc444a0bc', '4b3ead29-6b68-5607-834d-9bdd6c3058da', '4ac6d1c6-0bf9-497f-804e-97cb53fd0578', 580.00, '2012-01-01 00:00:00');
-INSERT INTO Products VALUES ('779e78de-ab68-5c41-b917-81b4bae73851', '7116d0ec-f6f1-52cf-88a1-bba66c0e917f', '9.3', '2012-01-01 00:00:00', 0);
+INSERT INTO Products VALUES ('779e78de-ab68-5c41-b917-81b4bae73851', '7116d0ec-f6f1-52cf-88a1-bba66c0e917f', '9.3', '2012-01-01 00:00:00', 1);
 INSERT INTO ProductLocalizations VALUES ('81eee107-667a-53dc-ae1a-568774c5d0e0', '0c755a9d-e60c-5056-902d-8dace32825e9', '779e78de-ab68-5c41-b917-81b4bae73851', 'Taška sněholamu kovová', 'ks', '2012-01-01 00:00:00');
 INSERT INTO Prices VALUES ('b3a06c21-58e2-51db-88ea-d0f17f6211b4', '94682ccb-be51-40a5-80b4-c20fc444a0bc', '779e78de-ab68-5c41-b917-81b4bae73851', '4ac6d1c6-0bf9-497f-804e-97cb53fd0578', 590.00, '2012-01-01 00:00:00');
 INSERT INTO Products VALUES ('4e6761df-d40e-5cc5-9ed0-fb380896cf9f', '7116d0ec-f6f1-52cf-88a1-bba66c0e917f', '9.4', '2012-01-01 00:00:00', 0);

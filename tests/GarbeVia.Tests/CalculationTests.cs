@@ -38,6 +38,10 @@ namespace GarbeVia.Tests
             Order order = GableRoofOrder();
             order.SetDoesWantForProductByCatalogNumber("7.3", false);
             order.GetProductReferenceByCatalogNumber("7.3").UnitCount = 5;
+            // Wizard page 8's snow bar row (9.4) ticked with 11.5 m and 24 pieces.
+            order.SetDoesWantForProductByCatalogNumber("9.4", true);
+            order.BrickSchemeMeters = 11.5;
+            order.BrickSchemePieces = 24;
 
             ServicesRepository.Current.GetService<ICalculationService>().PerformCalculations(ref order);
 
@@ -49,6 +53,9 @@ namespace GarbeVia.Tests
             Assert.Equal(31, UnitCount(order, "3.1"));
             Assert.Equal(22, UnitCount(order, "7.2"));
             Assert.Equal(0, UnitCount(order, "7.3"));
+            // 9.3 snow guard tiles: the pieces; 9.4 snow bar: the meters rounded up.
+            Assert.Equal(24, UnitCount(order, "9.3"));
+            Assert.Equal(12, UnitCount(order, "9.4"));
         }
 
         [Fact]
