@@ -10,8 +10,8 @@ namespace GarbeVia.BusinessLayer
         private MethodInfo calculationPerformer;
         /// <summary>
         /// With foilConsumption set, the first property of the repository type is set to true for
-        /// the duration of the call and then reset to false. If the performer throws, the flag
-        /// stays true.
+        /// the duration of the call and then reset to false. The flag is reset even if the
+        /// performer throws.
         /// </summary>
         public double PerformCalculation(Order order, bool foilConsumption = false)
         {
@@ -20,10 +20,17 @@ namespace GarbeVia.BusinessLayer
                     ActualRepository.TypeReference.GetProperties()[0].SetValue(null, true, null);
             // CalculationPerformer must be a static method taking one Order and returning a boxed
             // double.
-            double result = (double)(CalculationPerformer.Invoke(null, new object[] { order }));
-            if (foilConsumption)
-                ServicesRepository.Current.GetService<ICalculationService>().
-                    ActualRepository.TypeReference.GetProperties()[0].SetValue(null, false, null);
+            double result;
+            try
+            {
+                result = (double)(CalculationPerformer.Invoke(null, new object[] { order }));
+            }
+            finally
+            {
+                if (foilConsumption)
+                    ServicesRepository.Current.GetService<ICalculationService>().
+                        ActualRepository.TypeReference.GetProperties()[0].SetValue(null, false, null);
+            }
             return result;
         }
 
