@@ -162,10 +162,12 @@ namespace GarbeVia.BusinessLayer
             // A missing file is a silent no-op, and the logo and notification stay unchanged.
             if (File.Exists(filePath))
             {
-                Image img = Image.FromFile(filePath);
                 MemoryStream ms = new MemoryStream();
-                // Any format that Image can read is re-encoded and stored as JPEG.
-                img.Save(ms, ImageFormat.Jpeg);
+                using (Image img = Image.FromFile(filePath))
+                {
+                    // Any format that Image can read is re-encoded and stored as JPEG.
+                    img.Save(ms, ImageFormat.Jpeg);
+                }
                 ms.Flush();
                 ms.Position = 0;
                 DistributorLogoRaw = ms.GetBuffer();
