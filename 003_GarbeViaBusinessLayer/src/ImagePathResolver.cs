@@ -138,12 +138,12 @@ namespace GarbeVia.BusinessLayer
         private Guid countryGuid
         {
             // Returns the empty Guid when there is no order, so every image property falls to its
-            // default branch. A missing BetaCountry is not checked and throws.
+            // default branch. A missing BetaCountry also yields the empty Guid.
             get
             {
-                // BetaCountryId is a Guid value, so comparing it to null is always false; only a
-                // null order reaches the empty Guid.
-                if (order == null || order.BetaCountry.BetaCountryId == null)
+                // BetaCountryId is a Guid value and cannot be null; a null order or a missing
+                // BetaCountry reaches the empty Guid.
+                if (order == null || order.BetaCountry == null)
                 {
                     return new Guid();
                 }
