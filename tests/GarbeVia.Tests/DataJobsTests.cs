@@ -37,7 +37,7 @@ namespace GarbeVia.Tests
  </Table></Worksheet>
  <Worksheet ss:Name=""ceniky_ELEGANT_zelena_modra""><Table>
   <Row/><Row/>
-  <Row><Cell><Data ss:Type=""String"">12 Doplňky</Data></Cell><Cell/></Row>
+  <Row><Cell><Data ss:Type=""String"">12 Doplňky</Data></Cell></Row>
   <Row><Cell><Data ss:Type=""String"">1.1</Data></Cell><Cell><Data ss:Type=""String"">Taška zelená</Data></Cell><Cell><Data ss:Type=""String"">ks</Data></Cell><Cell><Data ss:Type=""Number"">14.5</Data></Cell></Row>
   <Row><Cell><Data ss:Type=""String"">13.4</Data></Cell><Cell><Data ss:Type=""String"">Fólie</Data></Cell><Cell><Data ss:Type=""String"">m2</Data></Cell><Cell/></Row>
  </Table></Worksheet>
@@ -54,7 +54,11 @@ namespace GarbeVia.Tests
             File.WriteAllText(path, PricelistSheets);
             LocalizationCulture czech = geography.GetLocalizationCulture("cs-CZ");
 
+            // A Czech culture whose decimal separator the user has set to a dot.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("cs-CZ") { NumberFormat = { NumberDecimalSeparator = "." } };
             var result = ServicesRepository.Current.GetService<IProductService>().ExportPricelistFromXlsXmlFile(path, czech);
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 
             List<Product> products = result.Item1;
             List<ProductLocalization> localizations = result.Item2;
@@ -62,6 +66,7 @@ namespace GarbeVia.Tests
             Pricelist pricelist = result.Item6;
             Assert.Equal(new[] { "1.1", "3.1", "13.4" }, products.Select(p => p.CatalogNumber));
             Assert.All(products, p => Assert.Equal(result.Item4.Single().Id, p.ProductBranchId));
+            // The ELEGANT sheet's header, which has no second cell, names the same branch.
             Assert.Equal("Doplňky", result.Item5.Single().ProductBranchName);
             // A repeated catalogue number keeps its first name; "1ks" is written "1 ks".
             Assert.Equal(new[] { "Taška|1 ks", "Hřebenáč|ks", "Fólie|m2" }, localizations.Select(l => l.ProductName + "|" + l.ProductUnit));

@@ -171,10 +171,10 @@ namespace GarbeVia.BusinessLayer.Services
             List<ProductLocalization> productLocalizations)
         {
             List<XmlElement> rowColumns = tableRow.ChildNodes.OfType<XmlElement>().ToList();
-            // A row whose second cell is empty is a branch header, not a product. The branch name
+            // A row whose second cell is empty or missing is a branch header, not a product. The branch name
             // is the first cell's text after its first space: "12 Doors" gives "Doors". With no
             // space, IndexOf returns -1, so the whole text is used.
-            if (rowColumns.Count > 1 && rowColumns[1].InnerText == String.Empty)
+            if (rowColumns.Count == 1 || (rowColumns.Count > 1 && rowColumns[1].InnerText == String.Empty))
             {
                 // Branches are matched by name only within this import's lists, so a repeated
                 // header reuses the branch it created earlier.
@@ -245,10 +245,10 @@ namespace GarbeVia.BusinessLayer.Services
                 // prices for that row.
                 if (rowColumns[3].InnerText.Length > 0)
                 {
-                    // Convert.ToDecimal uses the current thread culture, so this assumes a comma
-                    // decimal separator: "12.50" becomes "12,50". This changes the loaded document
-                    // in memory, not the file.
-                    rowColumns[3].InnerText = rowColumns[3].InnerText.Replace(".", ",");
+                    // Convert.ToDecimal uses the current thread culture, so the dot is swapped for
+                    // that culture's decimal separator: "12.50" reads as 12.50 in any culture. This
+                    // changes the loaded document in memory, not the file.
+                    rowColumns[3].InnerText = rowColumns[3].InnerText.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 
                     // Adds one price row per category Guid, all with the same amount. A product
                     // row on the ELEGANT sheet adds five prices.
