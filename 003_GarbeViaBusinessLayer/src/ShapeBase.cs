@@ -85,7 +85,7 @@ namespace GarbeVia.BusinessLayer
             }
             catch (Exception)
             {
-                return this;
+                throw;
             }
         }
         #endregion
