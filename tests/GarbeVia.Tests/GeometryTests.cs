@@ -54,7 +54,7 @@ namespace GarbeVia.Tests
         [InlineData(typeof(TrapezoidShape), new double[] { 10, 4, 4, 3, 3 }, null, 1, 28, 0, 10, 10, 0, 5, 5)]
         [InlineData(typeof(ParallelogramShape), new double[] { 6, 3, 4 }, null, 1, 24, 0, 6, 6, 0, 5, 5)]
         [InlineData(typeof(OneSideTrapezoidShape), new double[] { 6, 3, 4 }, null, 1, 18, 0, 6, 6, 0, 5, 5)]
-        [InlineData(typeof(TriangleBowWindowShape), new double[] { 4, 1, 4, 3, 0 }, null, 1, 6.325, 0, 0, 0, 6.325, 5, 6.403)]
+        [InlineData(typeof(TriangleBowWindowShape), new double[] { 4, 1, 4, 3 }, null, 1, 6.325, 0, 0, 0, 6.325, 5, 6.403)]
         public void ShapeMeasures(Type type, double[] lengths, double[] angles, int count, double area, double subtractable,
             double ridge, double gutter, double gables, double edges, double valleys)
         {

@@ -140,8 +140,8 @@ namespace GarbeVia.BusinessLayer.Shapes
 
         public List<double> Lengths
         {
-            // The default holds four values, while LengthCount is 5. The setter only takes lists
-            // whose count equals LengthCount, so a four-item list is rejected and the old one
+            // The default holds four values, matching LengthCount. The setter only takes lists
+            // whose count equals LengthCount, so a list of any other size is rejected and the old one
             // stays.
             get { return lengths ?? (lengths = new List<double>() { 0, 0, 0, 0 }); }
             set { if (value.Count == LengthCount) lengths = value; }
@@ -149,7 +149,7 @@ namespace GarbeVia.BusinessLayer.Shapes
 
         public int LengthCount
         {
-            get { return 5; }
+            get { return 4; }
         }
 
         public List<string> Sides
