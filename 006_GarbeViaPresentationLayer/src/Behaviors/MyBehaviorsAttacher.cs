@@ -36,7 +36,7 @@ namespace GarbeVia.PresentationLayer.Behaviors
             var newCollection = e.NewValue as MyBehaviorCollection;            
             // Clones are added instead of the instances themselves, because a collection set in a
             // style is shared by every control that style applies to.
-            for (int i = 0; i < newCollection.Count; i++)
+            for (int i = 0; newCollection != null && i < newCollection.Count; i++)
             {
                 Behavior currentBehavior = newCollection[i];
 
