@@ -99,6 +99,7 @@ namespace GarbeVia.PresentationLayer.Components.Menus
                     catch { }
                 }
 
+                System.Threading.ManualResetEvent windowCreated = new System.Threading.ManualResetEvent(false);
                 loaderThread = new System.Threading.Thread((state) =>
                 {
                     try 
@@ -106,14 +107,16 @@ namespace GarbeVia.PresentationLayer.Components.Menus
                         // The window belongs to the loader thread, so other threads must close it
                         // through its Dispatcher.
                         waitWindow = new global::GarbeVia.PresentationLayer.Windows.WaitWindow();
+                        windowCreated.Set();
                         waitWindow.ShowDialog();                        
                     }
-                    catch { }
+                    catch { windowCreated.Set(); }
                 });
 
                 try {
                     loaderThread.SetApartmentState(System.Threading.ApartmentState.STA);
                     loaderThread.Start();
+                    windowCreated.WaitOne();
                 } catch { }
             }
             catch { }                    
