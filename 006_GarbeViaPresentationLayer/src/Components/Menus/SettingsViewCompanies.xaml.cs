@@ -70,7 +70,10 @@ namespace GarbeVia.PresentationLayer.Components.Menus
                     // company Id.
                     grdUsers.ItemsSource = companies;
                 }
-                catch (Exception) { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(FindResource("Error").ToString() + ": " + ex.Message);
+                }
 
                 // Reached even when loading failed, because the exception is caught above.
                 waitWindow.Close();
