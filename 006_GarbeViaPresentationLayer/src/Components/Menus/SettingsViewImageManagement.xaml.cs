@@ -147,6 +147,8 @@ namespace GarbeVia.PresentationLayer.Components.Menus
                     // rejected.
                     if (fileInfo.Length < 2097152)
                     {
+                        bool isNewImage = headerImage == null;
+                        bool imageAdded = false;
                         try
                         {
                             // Reuses the loaded "pdfHeader" row, so a new one is added only when
@@ -163,6 +165,7 @@ namespace GarbeVia.PresentationLayer.Components.Menus
                                 headerImage.LastChange = Settings.DefaultSettings.LastOthersSynchronizationDate.AddSeconds(1);
 
                                 AppContext.Current.DataContext.BetaImages.AddObject(headerImage);
+                                imageAdded = true;
                             }
                             else
                             {
@@ -175,8 +178,13 @@ namespace GarbeVia.PresentationLayer.Components.Menus
                             // Re-queries the row and redraws the preview from the saved bytes.
                             LoadHeaderImage();
                         }
-                        catch 
+                        catch (Exception ex)
                         {
+                            if (imageAdded)
+                                AppContext.Current.DataContext.BetaImages.Detach(headerImage);
+                            if (isNewImage)
+                                headerImage = null;
+                            MessageBox.Show(ex.Message);
                         }
                     }
                     else
@@ -213,6 +221,8 @@ namespace GarbeVia.PresentationLayer.Components.Menus
                     // Same 2 MiB limit as the header.
                     if (fileInfo.Length < 2097152)
                     {
+                        bool isNewImage = footerImage == null;
+                        bool imageAdded = false;
                         try
                         {
                             if (footerImage == null)
@@ -225,6 +235,7 @@ namespace GarbeVia.PresentationLayer.Components.Menus
                                 footerImage.LastChange = Settings.DefaultSettings.LastOthersSynchronizationDate.AddSeconds(1);
 
                                 AppContext.Current.DataContext.BetaImages.AddObject(footerImage);
+                                imageAdded = true;
                             }
                             else
                             {
@@ -234,8 +245,13 @@ namespace GarbeVia.PresentationLayer.Components.Menus
                             AppContext.Current.DataContext.SaveChanges();
                             LoadFooterImage();
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            if (imageAdded)
+                                AppContext.Current.DataContext.BetaImages.Detach(footerImage);
+                            if (isNewImage)
+                                footerImage = null;
+                            MessageBox.Show(ex.Message);
                         }
                     }
                     else
