@@ -253,16 +253,21 @@ namespace GarbeVia.PresentationLayer.Components.Menus
 
                 // The user's date replaces whatever validity date the file carried.
                 extractedPrimaryPricelist.ValidFrom = selectedValidFrom;
-                ctx.AddToPricelists(extractedPrimaryPricelist);
-
+                var localProducts = new List<Product>();
                 foreach (var price in extractedPrices)
                 {
                     var foreignProduct = extractedProducts.Where(item => item.ProductId == price.ProductId).First();
                     // Prices arrive with the file's product ids. They are remapped to local ids
                     // through the catalog number.
-                    var localProduct = ctx.Products.Where(item => item.CatalogNumber == foreignProduct.CatalogNumber).First();
+                    localProducts.Add(ctx.Products.Where(item => item.CatalogNumber == foreignProduct.CatalogNumber).First());
+                }
 
-                    price.ProductId = localProduct.Id;
+                ctx.AddToPricelists(extractedPrimaryPricelist);
+
+                for (int i = 0; i < extractedPrices.Count; i++)
+                {
+                    var price = extractedPrices[i];
+                    price.ProductId = localProducts[i].Id;
                     ctx.AddToPrices(price);
                 }
 
