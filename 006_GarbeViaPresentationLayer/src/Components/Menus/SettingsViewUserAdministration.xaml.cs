@@ -77,9 +77,22 @@ namespace GarbeVia.PresentationLayer.Components.Menus
                         
                  if (result == MessageBoxResult.Yes)
                 {
+                    var user = grdUsers.SelectedItem as User;
+                    var previousDeleted = user.Deleted;
+                    var previousLastChange = user.LastChange;
                     (grdUsers.SelectedItem as User).Deleted = true;
                     (grdUsers.SelectedItem as User).LastChange = Settings.DefaultSettings.LastOthersSynchronizationDate.AddSeconds(1);
-                    ((ObjectContext)AppContext.Current.DataContext).SaveChanges();
+                    try
+                    {
+                        ((ObjectContext)AppContext.Current.DataContext).SaveChanges();
+                    }
+                    catch (Exception ex)
+                    {
+                        user.Deleted = previousDeleted;
+                        user.LastChange = previousLastChange;
+                        MessageBox.Show(ex.Message, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
+                        return;
+                    }
 
                     MessageBoxResult synchronizationResult = MessageBox.Show(FindResource("SynchronizationMessage").ToString(),
                         string.Empty, MessageBoxButton.YesNo);
