@@ -277,8 +277,8 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
             ServicesRepository.Current.GetService<IOrderService>().ExportRooferXls(Order, xlsTemp, false);
 
             // The subject resource is a format string whose {0} receives the order number.
-            string subject = string.Format(this.FindResource("FinalOrderOptionsMakeOrderSubject").ToString(), Order.OrderNumber);
-            string body = this.FindResource("FinalOrderOptionsMakeOrderBody").ToString();
+            string subject = (string)this.Dispatcher.Invoke(DispatcherPriority.Normal, new Func<string>(() => string.Format(this.FindResource("FinalOrderOptionsMakeOrderSubject").ToString(), Order.OrderNumber)));
+            string body = (string)this.Dispatcher.Invoke(DispatcherPriority.Normal, new Func<string>(() => this.FindResource("FinalOrderOptionsMakeOrderBody").ToString()));
             byte[] content = System.IO.File.ReadAllBytes(xlsTemp);
 
             AppContext.Current.BetaService.SendOrder(subject, body, content);
