@@ -172,7 +172,7 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
             List<BetaRegion> regions = Order.BetaCountry.BetaRegions.Where(item => item.IsActive).ToList();
 
             // get not active region
-            if (Order.BetaCountry.BetaRegions.Where(item => !item.IsActive).Any(item => item.BetaRegionId == Order.BetaRegion.BetaRegionId))
+            if (Order.BetaRegion != null && Order.BetaCountry.BetaRegions.Where(item => !item.IsActive).Any(item => item.BetaRegionId == Order.BetaRegion.BetaRegionId))
             {
                 var toRemove = Order.BetaCountry.BetaRegions.Where(item => item.BetaRegionId == Order.BetaRegion.BetaRegionId).FirstOrDefault();
                 if (toRemove == null)
