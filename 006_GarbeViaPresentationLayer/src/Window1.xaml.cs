@@ -269,13 +269,11 @@ namespace GarbeVia.PresentationLayer
                                 // all.
                                 if (childCells[i].InnerText.Length > 0)
                                 {
-                                    // Convert.ToDecimal reads the current culture, so swapping the
-                                    // dot for a comma parses only where the decimal separator is a
-                                    // comma, as in cs-CZ: "125.50" becomes "125,50" and reads as
-                                    // 125.50. Elsewhere the comma may be taken as a group
-                                    // separator. The edit changes only the in-memory document,
-                                    // never the file.
-                                    childCells[i].InnerText = childCells[i].InnerText.Replace(".", ",");
+                                    // Convert.ToDecimal reads the current culture, so the dot is
+                                    // swapped for that culture's decimal separator: "125.50" reads
+                                    // as 125.50 in any culture. The edit changes only the in-memory
+                                    // document, never the file.
+                                    childCells[i].InnerText = childCells[i].InnerText.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                                     // The price takes its product id from what the product service
                                     // returns for this catalog number, so that product has to be
                                     // stored before the import runs. One amount is written once
@@ -294,7 +292,7 @@ namespace GarbeVia.PresentationLayer
                             {
                                 if (childCells[i].InnerText.Length > 0)
                                 {
-                                    childCells[i].InnerText = childCells[i].InnerText.Replace(".", ",");
+                                    childCells[i].InnerText = childCells[i].InnerText.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                                     prices.Add(new Price() { PricelistId = new Guid("94682ccb-be51-40a5-80b4-c20fc444a0bc"), ProductId = pService.GetProductByCatalogNumber(product.CatalogNumber).Id, ProductCategoryId = new Guid("b514e3cf-6056-4e99-87e6-50bfa17de794"), ProductPrice = Convert.ToDecimal(childCells[i].InnerText) });
                                     prices.Add(new Price() { PricelistId = new Guid("94682ccb-be51-40a5-80b4-c20fc444a0bc"), ProductId = pService.GetProductByCatalogNumber(product.CatalogNumber).Id, ProductCategoryId = new Guid("b66e85cf-7290-46c0-bdf5-c3f7723ef46c"), ProductPrice = Convert.ToDecimal(childCells[i].InnerText) });
                                 }
@@ -305,7 +303,7 @@ namespace GarbeVia.PresentationLayer
                             {
                                 if (childCells[i].InnerText.Length > 0)
                                 {
-                                    childCells[i].InnerText = childCells[i].InnerText.Replace(".", ",");
+                                    childCells[i].InnerText = childCells[i].InnerText.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                                     prices.Add(new Price() { PricelistId = new Guid("94682ccb-be51-40a5-80b4-c20fc444a0bc"), ProductId = pService.GetProductByCatalogNumber(product.CatalogNumber).Id, ProductCategoryId = new Guid("58510ff9-ee30-4ed0-98a8-2f8a819ec69f"), ProductPrice = Convert.ToDecimal(childCells[i].InnerText) });
                                     prices.Add(new Price() { PricelistId = new Guid("94682ccb-be51-40a5-80b4-c20fc444a0bc"), ProductId = pService.GetProductByCatalogNumber(product.CatalogNumber).Id, ProductCategoryId = new Guid("6a76c7b9-7566-4d89-9637-51333d378fb3"), ProductPrice = Convert.ToDecimal(childCells[i].InnerText) });
                                     prices.Add(new Price() { PricelistId = new Guid("94682ccb-be51-40a5-80b4-c20fc444a0bc"), ProductId = pService.GetProductByCatalogNumber(product.CatalogNumber).Id, ProductCategoryId = new Guid("6b24a7f5-6d96-4a08-bf7d-bc2bc52951ef"), ProductPrice = Convert.ToDecimal(childCells[i].InnerText) });
@@ -319,7 +317,7 @@ namespace GarbeVia.PresentationLayer
                             {
                                 if (childCells[i].InnerText.Length > 0)
                                 {
-                                    childCells[i].InnerText = childCells[i].InnerText.Replace(".", ",");
+                                    childCells[i].InnerText = childCells[i].InnerText.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                                     prices.Add(new Price() { PricelistId = new Guid("94682ccb-be51-40a5-80b4-c20fc444a0bc"), ProductId = pService.GetProductByCatalogNumber(product.CatalogNumber).Id, ProductCategoryId = new Guid("9e04152f-e874-44b8-99bd-68d1f287c6f9"), ProductPrice = Convert.ToDecimal(childCells[i].InnerText) });
                                 }
                             }
@@ -329,7 +327,7 @@ namespace GarbeVia.PresentationLayer
                             {
                                 if (childCells[i].InnerText.Length > 0)
                                 {
-                                    childCells[i].InnerText = childCells[i].InnerText.Replace(".", ",");
+                                    childCells[i].InnerText = childCells[i].InnerText.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                                     prices.Add(new Price() { PricelistId = new Guid("94682ccb-be51-40a5-80b4-c20fc444a0bc"), ProductId = pService.GetProductByCatalogNumber(product.CatalogNumber).Id, ProductCategoryId = new Guid("3c023ae8-efa9-43c4-a877-9cd4cb0707c9"), ProductPrice = Convert.ToDecimal(childCells[i].InnerText) });
                                 }
                             }
@@ -339,7 +337,7 @@ namespace GarbeVia.PresentationLayer
                             {
                                 if (childCells[i].InnerText.Length > 0)
                                 {
-                                    childCells[i].InnerText = childCells[i].InnerText.Replace(".", ",");
+                                    childCells[i].InnerText = childCells[i].InnerText.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                                     prices.Add(new Price() { PricelistId = new Guid("94682ccb-be51-40a5-80b4-c20fc444a0bc"), ProductId = pService.GetProductByCatalogNumber(product.CatalogNumber).Id, ProductCategoryId = new Guid("8b3100e9-fd3c-49a7-9adf-df357bf77dc3"), ProductPrice = Convert.ToDecimal(childCells[i].InnerText) });
                                     prices.Add(new Price() { PricelistId = new Guid("94682ccb-be51-40a5-80b4-c20fc444a0bc"), ProductId = pService.GetProductByCatalogNumber(product.CatalogNumber).Id, ProductCategoryId = new Guid("512a65bf-7d4f-46ae-bd9d-81662b56532f"), ProductPrice = Convert.ToDecimal(childCells[i].InnerText) });
                                     prices.Add(new Price() { PricelistId = new Guid("94682ccb-be51-40a5-80b4-c20fc444a0bc"), ProductId = pService.GetProductByCatalogNumber(product.CatalogNumber).Id, ProductCategoryId = new Guid("b7a68fe4-0c76-4436-8a9b-3441f84671b2"), ProductPrice = Convert.ToDecimal(childCells[i].InnerText) });
@@ -352,7 +350,7 @@ namespace GarbeVia.PresentationLayer
                             {
                                 if (childCells[i].InnerText.Length > 0)
                                 {
-                                    childCells[i].InnerText = childCells[i].InnerText.Replace(".", ",");
+                                    childCells[i].InnerText = childCells[i].InnerText.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                                     prices.Add(new Price() { PricelistId = new Guid("94682ccb-be51-40a5-80b4-c20fc444a0bc"), ProductId = pService.GetProductByCatalogNumber(product.CatalogNumber).Id, ProductCategoryId = new Guid("6171bd68-f855-4a26-bb30-2b2232d5846e"), ProductPrice = Convert.ToDecimal(childCells[i].InnerText) });
                                     prices.Add(new Price() { PricelistId = new Guid("94682ccb-be51-40a5-80b4-c20fc444a0bc"), ProductId = pService.GetProductByCatalogNumber(product.CatalogNumber).Id, ProductCategoryId = new Guid("5ae13d18-e12b-47b3-b8f2-24f01ba76306"), ProductPrice = Convert.ToDecimal(childCells[i].InnerText) });
                                     prices.Add(new Price() { PricelistId = new Guid("94682ccb-be51-40a5-80b4-c20fc444a0bc"), ProductId = pService.GetProductByCatalogNumber(product.CatalogNumber).Id, ProductCategoryId = new Guid("b072efb2-12da-4fa3-8272-c4116fac8865"), ProductPrice = Convert.ToDecimal(childCells[i].InnerText) });
