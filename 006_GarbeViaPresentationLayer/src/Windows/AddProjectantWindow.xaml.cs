@@ -79,6 +79,7 @@ namespace GarbeVia.PresentationLayer.Windows
         catch (Exception exc)
         {
           MessageBox.Show(ErrorPresenter.CreateMessage(FindResource("SettingsProjectantsErrorOccuredWhileSaving").ToString(), exc), FindResource("Error").ToString());
+          return;
         }
 
         var synchronizationAnswer = MessageBox.Show(FindResource("SynchronizationMessage").ToString(), string.Empty, MessageBoxButton.YesNo);
