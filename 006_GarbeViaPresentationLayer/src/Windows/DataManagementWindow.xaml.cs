@@ -214,6 +214,11 @@ namespace GarbeVia.PresentationLayer.Windows
 		{
 			try
 			{
+				// Wait until the loader thread has created the window
+				while (waitWindow == null && loaderThread.IsAlive)
+				{
+					Thread.Sleep(10);
+				}
 				// Check if state is Running
 				if (loaderThread.ThreadState == System.Threading.ThreadState.Running)
 				{
@@ -224,6 +229,7 @@ namespace GarbeVia.PresentationLayer.Windows
 					}), DispatcherPriority.Normal, null);
 				}
 				loaderThread = null;
+				waitWindow = null;
 			}
 			catch
 			{
@@ -410,6 +416,7 @@ namespace GarbeVia.PresentationLayer.Windows
 			}
 			catch (Exception)
 			{
+				Accepted = false;
 				System.Windows.MessageBox.Show(
 						this.TryFindResource("DataManagementWindowSavingFailed").ToString(),
 						this.TryFindResource("SoftwareName").ToString(),
