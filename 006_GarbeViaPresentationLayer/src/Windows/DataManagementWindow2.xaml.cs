@@ -88,6 +88,7 @@ namespace GarbeVia.PresentationLayer.Windows
                     }
                     catch { }
                 }
+                waitWindow = null;
                 loaderThread = new Thread(
                 delegate(object state)
                 {
@@ -122,8 +123,13 @@ namespace GarbeVia.PresentationLayer.Windows
             {
                 // Called without a prior ShowWaitingWindow, loaderThread is null; the catch below
                 // absorbs that case.
-                if (loaderThread.ThreadState == System.Threading.ThreadState.Running)
+                if (loaderThread.IsAlive)
                 {
+                    // The loader thread assigns waitWindow on its own; wait until it exists.
+                    while (waitWindow == null && loaderThread.IsAlive)
+                    {
+                        Thread.Sleep(10);
+                    }
                     waitWindow.Dispatcher.Invoke(
                     new Action(delegate()
                     {
@@ -263,6 +269,7 @@ namespace GarbeVia.PresentationLayer.Windows
                     // OrderDownloadEnd handler.
                     if (order.RequiresDownload)
                     {
+                        order.OrderDownloadEnd -= syncObject_OrderDownloadEndForOpening;
                         order.OrderDownloadEnd += syncObject_OrderDownloadEndForOpening;
                         var currentOrder = ((BetaOrderSynchronizationObject)grdData.SelectedItem).Order;
                     }
@@ -287,6 +294,7 @@ namespace GarbeVia.PresentationLayer.Windows
             syncObject.SynchronizationState = SynchronizationStates.Downloaded;
             if (syncObject == null) return;
 
+            syncObject.OrderDownloadEnd -= syncObject_OrderDownloadEndForOpening;
             OpenBetaOrderWizard(syncObject.Order.Data);
         }
 
@@ -299,6 +307,7 @@ namespace GarbeVia.PresentationLayer.Windows
             syncObject.SynchronizationState = SynchronizationStates.Downloaded;
             if (syncObject == null) return;
 
+            syncObject.OrderDownloadEnd -= syncObject_OrderDownloadEndForSavingFile;
             SaveBetaOrderToFile(syncObject.Order);
         }
 
@@ -312,6 +321,7 @@ namespace GarbeVia.PresentationLayer.Windows
 
                     if (order.RequiresDownload)
                     {
+                        order.OrderDownloadEnd -= syncObject_OrderDownloadEndForSavingFile;
                         order.OrderDownloadEnd += syncObject_OrderDownloadEndForSavingFile;
                         var currentOrder = ((BetaOrderSynchronizationObject)grdData.SelectedItem).Order;
                     }
@@ -339,8 +349,10 @@ namespace GarbeVia.PresentationLayer.Windows
                     order.SaveOrderToDatabase();                    
                 }
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, FindResource("Error").ToString(), MessageBoxButton.OK, MessageBoxImage.Error);
+            }
         }
 
         private void btnDelete_Click(object sender, RoutedEventArgs e)
@@ -549,7 +561,7 @@ namespace GarbeVia.PresentationLayer.Windows
                     {
                         // Both sides are lower-cased, so every text filter is a case-insensitive
                         // substring match. For example, "12" matches order number "A-120".
-                        searched = searched.Where(item => item.OrderNumber.ToLower().Contains(lookOrderNumber));
+                        searched = searched.Where(item => item.OrderNumber.ToLower().Contains(lookOrderNumber)).ToList();
                     }
                     catch
                     {
@@ -559,7 +571,7 @@ namespace GarbeVia.PresentationLayer.Windows
                 {
                     try
                     {
-                        searched = searched.Where(item => item.BuildingType.ToLower().Contains(lookBuildingType));
+                        searched = searched.Where(item => item.BuildingType.ToLower().Contains(lookBuildingType)).ToList();
                     }
                     catch
                     {
@@ -569,7 +581,7 @@ namespace GarbeVia.PresentationLayer.Windows
                 {
                     try
                     {
-                        searched = searched.Where(item => item.BuildingName.ToLower().Contains(lookBuildingName));
+                        searched = searched.Where(item => item.BuildingName.ToLower().Contains(lookBuildingName)).ToList();
                     }
                     catch
                     {
@@ -579,7 +591,7 @@ namespace GarbeVia.PresentationLayer.Windows
                 {
                     try
                     {
-                        searched = searched.Where(item => item.RegionNumber.ToLower().Contains(lookRegionNumber));
+                        searched = searched.Where(item => item.RegionNumber.ToLower().Contains(lookRegionNumber)).ToList();
                     }
                     catch
                     {
@@ -589,7 +601,7 @@ namespace GarbeVia.PresentationLayer.Windows
                 {
                     try
                     {
-                        searched = searched.Where(item => item.ProductFamilyName.ToLower().Contains(lookProductFamilyName));
+                        searched = searched.Where(item => item.ProductFamilyName.ToLower().Contains(lookProductFamilyName)).ToList();
                     }
                     catch
                     {
@@ -599,7 +611,7 @@ namespace GarbeVia.PresentationLayer.Windows
                 {
                     try
                     {
-                        searched = searched.Where(item => item.TotalArea.ToLower().Contains(lookTotalArea));
+                        searched = searched.Where(item => item.TotalArea.ToLower().Contains(lookTotalArea)).ToList();
                     }
                     catch
                     {
@@ -609,7 +621,7 @@ namespace GarbeVia.PresentationLayer.Windows
                 {
                     try
                     {
-                        searched = searched.Where(item => item.Customer.ToLower().Contains(lookCustomer));
+                        searched = searched.Where(item => item.Customer.ToLower().Contains(lookCustomer)).ToList();
                     }
                     catch
                     {
@@ -619,7 +631,7 @@ namespace GarbeVia.PresentationLayer.Windows
                 {
                     try
                     {
-                        searched = searched.Where(item => item.Investor.ToLower().Contains(lookInvestor));
+                        searched = searched.Where(item => item.Investor.ToLower().Contains(lookInvestor)).ToList();
                     }
                     catch
                     {
@@ -629,7 +641,7 @@ namespace GarbeVia.PresentationLayer.Windows
                 {
                     try
                     {
-                        searched = searched.Where(item => item.Projectant.ToLower().Contains(lookProjectant));
+                        searched = searched.Where(item => item.Projectant.ToLower().Contains(lookProjectant)).ToList();
                     }
                     catch
                     {
@@ -639,7 +651,7 @@ namespace GarbeVia.PresentationLayer.Windows
                 {
                     try
                     {
-                        searched = searched.Where(item => item.UserName.ToLower().Contains(lookUserName));
+                        searched = searched.Where(item => item.UserName.ToLower().Contains(lookUserName)).ToList();
                     }
                     catch
                     {
@@ -649,7 +661,7 @@ namespace GarbeVia.PresentationLayer.Windows
                 {
                     try
                     {
-                        searched = searched.Where(item => item.CompanyName.ToLower().Contains(lookCompanyName));
+                        searched = searched.Where(item => item.CompanyName.ToLower().Contains(lookCompanyName)).ToList();
                     }
                     catch
                     {
@@ -659,15 +671,15 @@ namespace GarbeVia.PresentationLayer.Windows
                 {
                     try
                     {
-                        searched = searched.Where(item => item.CountryName.ToLower().Contains(lookCountryName));
+                        searched = searched.Where(item => item.CountryName.ToLower().Contains(lookCountryName)).ToList();
                     }
                     catch
                     {
                     }
                 }
               
-                // searched is a deferred query over currentRepository. It is only evaluated when
-                // the grid enumerates it here on the UI thread.
+                // Each text filter above is evaluated inside its own try block; the grid receives
+                // the result here on the UI thread.
                 this.Dispatcher.Invoke(new Action(delegate
                 {
                     this.grdData.ItemsSource = searched;
