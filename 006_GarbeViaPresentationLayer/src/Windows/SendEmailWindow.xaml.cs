@@ -20,6 +20,7 @@ namespace GarbeVia.PresentationLayer.Windows
     {
         private Thread loaderThread;
         private WaitWindow waitWindow;
+        private readonly ManualResetEvent waitWindowCreated = new ManualResetEvent(false);
 
         public SendEmailWindow()
         {
@@ -73,15 +74,20 @@ namespace GarbeVia.PresentationLayer.Windows
                     }
                 }
 
+                waitWindow = null;
+                waitWindowCreated.Reset();
+
                 loaderThread = new Thread(delegate(object state)
                 {
                     try
                     {
                         waitWindow = new WaitWindow();
+                        waitWindowCreated.Set();
                         waitWindow.ShowDialog();
                     }
                     catch
                     {
+                        waitWindowCreated.Set();
                     }
                 });
 
@@ -109,9 +115,11 @@ namespace GarbeVia.PresentationLayer.Windows
         {
             try
             {
-                if (loaderThread.ThreadState == System.Threading.ThreadState.Running)
+                if (loaderThread != null && loaderThread.IsAlive)
                 {
-                    waitWindow.Dispatcher.Invoke(new Action(() => waitWindow.Close()));
+                    waitWindowCreated.WaitOne();
+                    if (waitWindow != null)
+                        waitWindow.Dispatcher.Invoke(new Action(() => waitWindow.Close()));
                 }
 
                 loaderThread = null;
@@ -215,6 +223,7 @@ namespace GarbeVia.PresentationLayer.Windows
             }
             catch (Exception ex)
             {
+                HideWaitingWindow();
                 MessageBox.Show(FindResource("SendEmailWindowErrorSend") + "\n\n" + ex.Message);
             }
 
