@@ -20,7 +20,7 @@ namespace GarbeVia.PresentationLayer.Windows
 
         public GarbeVia.PresentationLayer.Components.WizardPages.Related.SurfaceSummaryItem SummaryItem { get; set; }
 
-        public static DependencyProperty TypedValueProperty = DependencyProperty.RegisterAttached("TypedValue", typeof(double), typeof(ShapeValueWindow), new PropertyMetadata(null));
+        public static DependencyProperty TypedValueProperty = DependencyProperty.RegisterAttached("TypedValue", typeof(double), typeof(ShapeValueWindow), new PropertyMetadata(default(double)));
 
         public double TypedValue
         {
