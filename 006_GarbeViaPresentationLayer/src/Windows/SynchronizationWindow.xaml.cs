@@ -70,6 +70,11 @@ namespace GarbeVia.PresentationLayer.Windows
                         emailWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(emailWorker_RunWorkerCompleted);
                         emailWorker.RunWorkerAsync();
                     }
+                    else
+                    {
+                        MessageBox.Show(FindResource("Error").ToString(), FindResource("Error").ToString());
+                        this.Close();
+                    }
                 }
                 catch (Exception ex)
                 {
