@@ -405,10 +405,11 @@ namespace GarbeVia.Tests
             File.WriteAllBytes(Path.Combine(standIn.DataFolder, ConfigurationManager.OpenExeConfiguration(exe).AppSettings.Settings["currentVersionInstallerFile"].Value), installer);
             var url = AppContext.Current.BetaService.GetCurrentVersionInfo().CurrentVersionInstallerUrl;
 
-            // As UpdateWindow downloads it: the length from a first response, then the stream through a buffer of that length.
+            // As UpdateWindow downloads it: the length from a first response, then the stream in pieces.
             var response = (HttpWebResponse)WebRequest.Create(new Uri(url)).GetResponse();
+            Assert.Equal(installer.Length, response.ContentLength);
             response.Close();
-            var buffer = new byte[response.ContentLength];
+            var buffer = new byte[8192];
             var downloaded = new MemoryStream();
             using (var client = new WebClient())
             using (var input = client.OpenRead(new Uri(url)))

@@ -91,8 +91,8 @@ namespace GarbeVia.PresentationLayer.Windows
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Link);
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                 //GET FILE SIZE
-                response.Close();
                 long size = response.ContentLength;
+                response.Close();
                 long totalDownloadedByte = 0;
                 using (WebClient client = new WebClient())
                 {
@@ -101,13 +101,13 @@ namespace GarbeVia.PresentationLayer.Windows
                         using (Stream output = new FileStream(outputFile, FileMode.Create, FileAccess.Write, FileShare.None))
                         {
                             int bytesRead;
-                            byte[] buffer = new byte[size];
+                            byte[] buffer = new byte[8192];
                             while ((bytesRead = input.Read(buffer, 0, buffer.Length)) > 0)
                             {
                                 output.Write(buffer, 0, bytesRead);
                                 totalDownloadedByte = totalDownloadedByte + bytesRead;
                                 double outputForX = totalDownloadedByte;
-                                double outputForY = buffer.Length;
+                                double outputForY = size > 0 ? size : totalDownloadedByte;
                                 double percentage = outputForX / outputForY;
                                 int progress = (int)(percentage * 100);
                                 backgroundWorker.ReportProgress(progress);
