@@ -414,9 +414,12 @@ namespace GarbeVia.PresentationLayer.Windows
                         var win = new SynchronizationWindow() { Silent = true };
                         win.ShowDialog();
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         CanPublish = true;
+                        MessageBox.Show(this.FindResource("Error") + "\n\n" + ex.Message);
+                        e.Cancel = true;
+                        return;
                     }
                 }
             }
