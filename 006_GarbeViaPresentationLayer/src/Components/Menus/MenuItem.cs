@@ -11,7 +11,7 @@ namespace GarbeVia.PresentationLayer.Components.Menus
     /// </summary>
     public partial class MenuItem : UserControl
     {
-        public static DependencyProperty IsSelectedProperty = DependencyProperty.RegisterAttached("IsSelected", typeof(bool), typeof(MenuItem), new FrameworkPropertyMetadata(null));
+        public static DependencyProperty IsSelectedProperty = DependencyProperty.RegisterAttached("IsSelected", typeof(bool), typeof(MenuItem), new FrameworkPropertyMetadata(default(bool)));
         public static DependencyProperty MenuItemTextProperty = DependencyProperty.RegisterAttached("MenuItemText", typeof(string), typeof(MenuItem), new FrameworkPropertyMetadata(null));
         public static DependencyProperty MenuItemImageUriProperty = DependencyProperty.RegisterAttached("MenuItemImageUri", typeof(Uri), typeof(MenuItem), new FrameworkPropertyMetadata(null));
 
