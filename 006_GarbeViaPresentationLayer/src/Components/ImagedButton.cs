@@ -11,7 +11,7 @@ namespace GarbeVia.PresentationLayer.Components
     public class ImagedButton : System.Windows.Controls.Button
     {
         public static DependencyProperty ImageSourceProperty = DependencyProperty.RegisterAttached("ImageSource", typeof(ImageSource), typeof(ImagedButton), new FrameworkPropertyMetadata(null));
-        public static DependencyProperty OrientationProperty = DependencyProperty.RegisterAttached("Orientation", typeof(Orientation), typeof(ImagedButton), new FrameworkPropertyMetadata(null));
+        public static DependencyProperty OrientationProperty = DependencyProperty.RegisterAttached("Orientation", typeof(Orientation), typeof(ImagedButton), new FrameworkPropertyMetadata(default(Orientation)));
         /// <summary>
         /// The registered default image height is 48 device-independent units.
         /// </summary>
