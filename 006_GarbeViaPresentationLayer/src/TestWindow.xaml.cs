@@ -13,15 +13,15 @@ using Microsoft.Win32;
 namespace GarbeVia.PresentationLayer
 {
     /// <summary>
-    /// Interaction logic for Window1.xaml
+    /// Interaction logic for TestWindow.xaml
     /// </summary>
-    public partial class Window1 : Window
+    public partial class TestWindow : Window
     {
         /// <summary>
         /// The window offers buttons for the price import, data synchronization, the user check and
         /// the welcome window. The test-data methods below rely on rows stored by each other.
         /// </summary>
-        public Window1()
+        public TestWindow()
         {
             InitializeComponent();
         }
