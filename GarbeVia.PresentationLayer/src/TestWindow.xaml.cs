@@ -208,15 +208,14 @@ namespace GarbeVia.PresentationLayer
             List<ProductLocalization> productLocalizations = new List<ProductLocalization>();
             List<Price> prices = new List<Price>();
             var dataContext = AppContext.Current.DataContext;
-            var rows = dataContext.LocalizationCultures;
             // First() throws if no culture named "cs-CZ" exists. CreateTestCultures adds it.
-            var czechCulture = rows.Where(item => item.Name == "cs-CZ").First();
+            var czechCulture = dataContext.LocalizationCultures.Where(item => item.Name == "cs-CZ").First();
             //for each worksheet
             foreach(var element in worksheets)
             {
                 //get list of the rows in the spreadsheet 
-                var cellNodes = element.ChildNodes.OfType<XmlElement>().Where(element2 => element2.Name == "Table").Select(element2 => element2.ChildNodes.OfType<XmlElement>().Where(item => item.Name == "Row").ToList()).First();
-                foreach(var cells in cellNodes)
+                var rowNodes = element.ChildNodes.OfType<XmlElement>().Where(element2 => element2.Name == "Table").Select(element2 => element2.ChildNodes.OfType<XmlElement>().Where(item => item.Name == "Row").ToList()).First();
+                foreach(var cells in rowNodes)
                 {
                     //we have branch if the row has two columns and one of has is zero length (empty) and the other is non zero length
                     if(cells.HasAttributes && cells.Attributes.Count == 3 && cells.HasChildNodes && cells.ChildNodes.OfType<XmlElement>().Where(cell => cell.ChildNodes.Count > 0).ToList().Count > 1 && cells.ChildNodes.OfType<XmlElement>().Where(cell => cell.InnerText.Length > 0).ToList().Count == 1)

@@ -156,11 +156,11 @@ namespace GarbeVia.PresentationLayer.Windows
             try
             {
                 MessageBoxResult messageBoxResult = MessageBox.Show(FindResource("WizardOpeningOrderPricelist").ToString(), FindResource("WizardOpeningOrderPricelistTitle").ToString(), MessageBoxButton.YesNo);
-                // The Yes/No answer is passed straight to LoadStream as its currencysRequired
+                // The Yes/No answer is passed straight to LoadStream as its applyNewPricelist
                 // flag.
-                bool currencysRequired = messageBoxResult == MessageBoxResult.Yes;
+                bool applyNewPricelist = messageBoxResult == MessageBoxResult.Yes;
 
-                order = orderService.LoadStream(new MemoryStream(betaOrder), currencysRequired);
+                order = orderService.LoadStream(new MemoryStream(betaOrder), applyNewPricelist);
                 // Every order opened from this window gets manual unit counts, both here and in
                 // btnAddFile_Click.
                 order.ManualUnitCounts = true;

@@ -106,9 +106,9 @@ namespace GarbeVia.PresentationLayer.Windows
                             {
                                 output.Write(buffer, 0, bytesRead);
                                 totalDownloadedByte = totalDownloadedByte + bytesRead;
-                                double outputForX = totalDownloadedByte;
-                                double outputForY = size > 0 ? size : totalDownloadedByte;
-                                double percentage = outputForX / outputForY;
+                                double downloadedBytes = totalDownloadedByte;
+                                double totalBytes = size > 0 ? size : totalDownloadedByte;
+                                double percentage = downloadedBytes / totalBytes;
                                 int progress = (int)(percentage * 100);
                                 backgroundWorker.ReportProgress(progress);
                             }

@@ -197,16 +197,16 @@ namespace GarbeVia.PresentationLayer.Components.Menus
                 // localizations, prices, branches, branch localizations, pricelist. Any other
                 // result makes the cast throw, and the catch below reports that as an import
                 // error.
-                var unknownData = (Tuple<List<Product>, List<ProductLocalization>, List<Price>, List<ProductBranch>,
+                var extractedData = (Tuple<List<Product>, List<ProductLocalization>, List<Price>, List<ProductBranch>,
                     List<ProductBranchLocalization>, Pricelist>)e.Argument;
 
                 var ctx = AppContext.Current.DataContext;
-                var extractedProducts = unknownData.Item1;
-                var extractedProductLocalizations = unknownData.Item2;
-                var extractedPrices = unknownData.Item3;
-                var extractedProductBranches = unknownData.Item4;
-                var extractedProductBranchLocalizations = unknownData.Item5;
-                var extractedPrimaryPricelist = unknownData.Item6;
+                var extractedProducts = extractedData.Item1;
+                var extractedProductLocalizations = extractedData.Item2;
+                var extractedPrices = extractedData.Item3;
+                var extractedProductBranches = extractedData.Item4;
+                var extractedProductBranchLocalizations = extractedData.Item5;
+                var extractedPrimaryPricelist = extractedData.Item6;
 
                 foreach (var product in extractedProducts)
                 {

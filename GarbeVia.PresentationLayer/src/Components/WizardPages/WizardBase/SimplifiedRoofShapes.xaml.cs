@@ -20,7 +20,7 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
 
         private BusinessLayer.Order order;
 
-        private PropertyChangedEventHandler ChangeExtract;
+        private PropertyChangedEventHandler propertyChanged;
 
         #endregion
 
@@ -148,7 +148,7 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
         {
             add
             {
-                PropertyChangedEventHandler handler = ChangeExtract;
+                PropertyChangedEventHandler handler = propertyChanged;
                 PropertyChangedEventHandler originalHandler;
 
                 do
@@ -159,12 +159,12 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
                     // the exchange, CompareExchange returns that newer value and the loop retries
                     // with it.
                     handler = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(
-                        ref this.ChangeExtract, newHandler, originalHandler);
+                        ref this.propertyChanged, newHandler, originalHandler);
                 } while (handler != originalHandler);
             }
             remove
             {
-                PropertyChangedEventHandler handler = ChangeExtract;
+                PropertyChangedEventHandler handler = propertyChanged;
                 PropertyChangedEventHandler originalHandler;
 
                 do
@@ -173,16 +173,16 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
                     PropertyChangedEventHandler newHandler = (PropertyChangedEventHandler)Delegate.Remove(originalHandler, value);
                     // Same retry loop as add, so a concurrent add or remove is never lost.
                     handler = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(
-                        ref this.ChangeExtract, newHandler, originalHandler);
+                        ref this.propertyChanged, newHandler, originalHandler);
                 } while (handler != originalHandler);
             }
         }
 
         private void NotifyShapeChanged()
         {
-            if (ChangeExtract != null)
+            if (propertyChanged != null)
             {
-                ChangeExtract(this, new PropertyChangedEventArgs("Shape"));
+                propertyChanged(this, new PropertyChangedEventArgs("Shape"));
             }
         }
 
