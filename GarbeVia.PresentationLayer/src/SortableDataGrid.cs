@@ -21,10 +21,10 @@ namespace GarbeVia.PresentationLayer
 			// Marking the event handled stops the built-in sort, so only CustomSort orders rows.
 			e.Handled = true;
 
-			// Ascending becomes Descending (1). Descending or unsorted becomes Ascending (0), so
-			// the first click sorts ascending.
-			ListSortDirection direction = (ListSortDirection)
-				( column.SortDirection == ListSortDirection.Ascending ? 1 : 0 );
+			// Ascending becomes Descending. Descending or unsorted becomes Ascending, so the first
+			// click sorts ascending.
+			ListSortDirection direction =
+				( column.SortDirection == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending );
 
 			column.SortDirection = direction;
 

@@ -222,13 +222,13 @@ namespace GarbeVia.PresentationLayer.Windows
                 // The count includes ignored pages, so skipped pages still advance the shown
                 // number.
                 tbProgress.Text = string.Format("{0}/{1}", (CurrentPageIndex + 1).ToString(), WizardPages.Count.ToString());
-                double marginRight = (double) sirkaKontejneru / WizardPages.Count * CurrentPageIndex;
+                double marginLeft = sirkaKontejneru / WizardPages.Count * CurrentPageIndex;
                 if (CurrentPageIndex == WizardPages.Count - 1)
                 {
                     // On the last page the block is pinned flush against the right edge.
-                    marginRight = sirkaKontejneru - grdProgressItem.Width;
+                    marginLeft = sirkaKontejneru - grdProgressItem.Width;
                 }
-                grdProgressItem.Margin = new Thickness(marginRight, grdProgressItem.Margin.Top, grdProgressItem.Margin.Right, grdProgressItem.Margin.Bottom);
+                grdProgressItem.Margin = new Thickness(marginLeft, grdProgressItem.Margin.Top, grdProgressItem.Margin.Right, grdProgressItem.Margin.Bottom);
             }
 		    btnBack.IsEnabled = true;
 			btnNext.IsEnabled = true;

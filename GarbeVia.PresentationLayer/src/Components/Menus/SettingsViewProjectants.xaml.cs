@@ -128,15 +128,15 @@ namespace GarbeVia.PresentationLayer.Components.Menus
                         try
                         {
 
-                            ((ObjectContext)AppContext.Current.DataContext).SaveChanges();
+                            AppContext.Current.DataContext.SaveChanges();
 
                         }
                         catch
                         {
-                            ((ObjectContext)AppContext.Current.DataContext).Refresh(RefreshMode.ClientWins, AppContext.Current.DataContext.Projectants);
+                            AppContext.Current.DataContext.Refresh(RefreshMode.ClientWins, AppContext.Current.DataContext.Projectants);
                             try
                             {
-                                ((ObjectContext)AppContext.Current.DataContext).SaveChanges();
+                                AppContext.Current.DataContext.SaveChanges();
                             }
                             catch (Exception ex)
                             {

@@ -1,5 +1,4 @@
 using System;
-using System.Data.Entity.Core.Objects;
 using System.Windows;
 using System.Windows.Controls;
 using GarbeVia.BusinessLayer;
@@ -84,7 +83,7 @@ namespace GarbeVia.PresentationLayer.Components.Menus
                     (grdUsers.SelectedItem as User).LastChange = Settings.DefaultSettings.LastOthersSynchronizationDate.AddSeconds(1);
                     try
                     {
-                        ((ObjectContext)AppContext.Current.DataContext).SaveChanges();
+                        AppContext.Current.DataContext.SaveChanges();
                     }
                     catch (Exception ex)
                     {
