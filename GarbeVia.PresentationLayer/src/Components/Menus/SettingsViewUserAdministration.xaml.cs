@@ -79,8 +79,8 @@ namespace GarbeVia.PresentationLayer.Components.Menus
                     var user = grdUsers.SelectedItem as User;
                     var previousDeleted = user.Deleted;
                     var previousLastChange = user.LastChange;
-                    (grdUsers.SelectedItem as User).Deleted = true;
-                    (grdUsers.SelectedItem as User).LastChange = Settings.DefaultSettings.LastOthersSynchronizationDate.AddSeconds(1);
+                    user.Deleted = true;
+                    user.LastChange = Settings.DefaultSettings.LastOthersSynchronizationDate.AddSeconds(1);
                     try
                     {
                         AppContext.Current.DataContext.SaveChanges();
