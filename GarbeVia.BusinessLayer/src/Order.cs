@@ -148,21 +148,21 @@ namespace GarbeVia.BusinessLayer
             {
                 // Keeps the old products so that unit counts and choices can be carried over to
                 // the new price list.
-                var pricingEngineerProducts = pricelist != null ? pricelist.Products : null;
+                var previousProducts = pricelist != null ? pricelist.Products : null;
                 pricelist = value;
                 pricelist.Products = ServicesRepository.Current.GetService<IProductService>().GetProductsForPricelist(pricelist);
 
-                if (pricingEngineerProducts != null)
+                if (previousProducts != null)
                 {
                     // Products are matched by catalog number; products that are missing from the
                     // new list lose their counts.
-                    foreach (var product in pricingEngineerProducts)
+                    foreach (var product in previousProducts)
                     {
-                        var product1 = GetProductReferenceByCatalogNumber(product.CatalogNumber);
-                        if (product1 != null)
+                        var newProduct = GetProductReferenceByCatalogNumber(product.CatalogNumber);
+                        if (newProduct != null)
                         {
-                            product1.UnitCount = product.UnitCount;
-                            product1.DoesWant = product.DoesWant;
+                            newProduct.UnitCount = product.UnitCount;
+                            newProduct.DoesWant = product.DoesWant;
                         }
                     }
                 }

@@ -23,9 +23,9 @@ namespace GarbeVia.BusinessLayer.Comparers
         /// </summary>
         public int Compare(ServiceCompany x, ServiceCompany y)
         {
-            string xPrice = (string)Converter.Convert(x, typeof(ServiceUser), null, null);
-            string yPrice = (string)Converter.Convert(y, typeof(ServiceUser), null, null);
-            int result = String.Compare(xPrice, yPrice);
+            string xContact = (string)Converter.Convert(x, typeof(ServiceUser), null, null);
+            string yContact = (string)Converter.Convert(y, typeof(ServiceUser), null, null);
+            int result = String.Compare(xContact, yContact);
             // Descending negates the ordinal-culture result instead of swapping the arguments.
             if (ListSortDirection == ListSortDirection.Descending)
                 result *= -1;

@@ -59,8 +59,8 @@ namespace GarbeVia.BusinessLayer.Services
                             // The online login takes the same hash form as the local store, so a
                             // stored password copied back from the service can later pass the
                             // local Validate.
-                            byte[] passwordString = userService.ComputeHash(password);
-                            ServiceUser onlineUser = betaService.Login(username, passwordString);
+                            byte[] passwordHash = userService.ComputeHash(password);
+                            ServiceUser onlineUser = betaService.Login(username, passwordHash);
 
                             if (onlineUser != null)
                             {
@@ -145,8 +145,8 @@ namespace GarbeVia.BusinessLayer.Services
                         {
                             BetaServiceClient betaService = AppContext.Current.BetaService;
 
-                            byte[] passwordString = userService.ComputeHash(password);
-                            ServiceUser onlineUser = betaService.Login(username, passwordString);
+                            byte[] passwordHash = userService.ComputeHash(password);
+                            ServiceUser onlineUser = betaService.Login(username, passwordHash);
 
                             // A local match refused online counts as a failed login, so a password
                             // changed online locks out the old local one while connected.

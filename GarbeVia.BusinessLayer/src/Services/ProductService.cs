@@ -274,11 +274,11 @@ namespace GarbeVia.BusinessLayer.Services
 
         private Tuple<List<Product>, List<ProductLocalization>, List<Price>, List<ProductBranch>, List<ProductBranchLocalization>, Pricelist> ProcessProducts(string filePath, LocalizationCulture localizationCulture)
         {
-            GarbeViaEntities cache = AppContext.Current.DataContext;
+            GarbeViaEntities context = AppContext.Current.DataContext;
 
             // The culture is looked up again by name in the data context, and First throws if that
             // name is absent.
-            LocalizationCulture localization = cache.LocalizationCultures.Where(item => item.Name == localizationCulture.Name).First();
+            LocalizationCulture localization = context.LocalizationCultures.Where(item => item.Name == localizationCulture.Name).First();
 
             List<ProductBranch> productBranches = new List<ProductBranch>();
             List<ProductBranchLocalization> productBranchLocalizations = new List<ProductBranchLocalization>();
@@ -289,7 +289,7 @@ namespace GarbeVia.BusinessLayer.Services
             Pricelist pricelist = ObjectFactory.Default.CreateObject<Pricelist>();
             // A price row named like the culture must exist; otherwise reading PriceRowId on null
             // throws.
-            pricelist.PriceRowId = cache.PriceRows.Where(item => item.Name == localization.Name).FirstOrDefault().PriceRowId;
+            pricelist.PriceRowId = context.PriceRows.Where(item => item.Name == localization.Name).FirstOrDefault().PriceRowId;
 
             pricelist.Currency = localization.CultureCurrency;
 
