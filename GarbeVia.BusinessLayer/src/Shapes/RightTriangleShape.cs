@@ -374,7 +374,7 @@ namespace GarbeVia.BusinessLayer.Shapes
         /// </summary>
         public override double CalculateArea()
         {
-            return Lengths[0] * Lengths[1] * Convert.ToDouble(0.5) * Count; ;
+            return Lengths[0] * Lengths[1] * 0.5 * Count; ;
         }
     }
 }
