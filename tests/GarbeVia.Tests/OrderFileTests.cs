@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using GarbeVia.BusinessLayer;
 using GarbeVia.BusinessLayer.Exceptions;
 using GarbeVia.BusinessLayer.Model;
@@ -89,6 +91,11 @@ namespace GarbeVia.Tests
         public void SavedOrderFileOpensWithItsLookups()
         {
             Order order = OrderInput.New();
+            // A stored designer, read with its region as the contacts page lists it, so the file also
+            // carries its entity key and relationships.
+            order.Projectant.BetaRegionId = AppContext.Current.DataContext.BetaRegions.OrderBy(r => r.BetaIdNumber).First().BetaRegionId;
+            orders.AddOrEditProjectant(order.Projectant);
+            Assert.NotEmpty(order.Projectant.BetaRegion.BetaRegionLocalizations);
             string path = Path.Combine(folder, order.OrderNumber + ".garbevia");
 
             orders.SaveFile(order, path);
@@ -135,6 +142,16 @@ namespace GarbeVia.Tests
         {
             Assert.Equal(counted, Counted(opened));
             Assert.False(opened.GetProductReferenceByCatalogNumber("3.19").DoesWant);
+        }
+
+        [Fact]
+        public void FileHoldingOtherDataIsRefusedBeforeItIsBuilt()
+        {
+            string path = Path.Combine(folder, "address.garbevia");
+            using (var stream = File.Create(path))
+                new BinaryFormatter().Serialize(stream, new Uri("http://localhost/"));
+
+            Assert.Throws<SerializationException>(() => orders.LoadFile(path, false));
         }
 
         [Fact]

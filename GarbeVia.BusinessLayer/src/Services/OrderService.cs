@@ -1986,6 +1986,7 @@ namespace GarbeVia.BusinessLayer.Services
                 using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
                 {
                     var formatter = new BinaryFormatter();
+                    formatter.Binder = new TransferOrderBinder();
                     var transferOrder = (TransferOrder)formatter.Deserialize(fs);
                     var order = TransferOrder.GetProperOrder(transferOrder, applyNewPricelist, false);
                     return order;
@@ -2002,6 +2003,7 @@ namespace GarbeVia.BusinessLayer.Services
             try
             {
                 var formatter = new BinaryFormatter();
+                formatter.Binder = new TransferOrderBinder();
                 var transferOrder = (TransferOrder)formatter.Deserialize(stream);
                 var order = TransferOrder.GetProperOrder(transferOrder, applyNewPricelist, false);
                 return order;
@@ -2078,6 +2080,7 @@ namespace GarbeVia.BusinessLayer.Services
             using (MemoryStream stream = new MemoryStream(betaOrder.Data))
             {
                 var formatter = new BinaryFormatter();
+                formatter.Binder = new TransferOrderBinder();
                 return TransferOrder.GetProperOrder((TransferOrder)formatter.Deserialize(stream), false, false);
             }
         }
