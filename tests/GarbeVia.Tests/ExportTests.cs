@@ -131,6 +131,7 @@ namespace GarbeVia.Tests
         public void XlsExportHasARowPerWantedProductAndNoTokenLeft(ExportTypes type, string total)
         {
             Order order = OrderInput.New();
+            order.Investor.Name = "Novák & syn";
             string path = Path.Combine(folder, order.OrderNumber + "-" + type + ".xls");
             bool xls2000 = type.ToString().EndsWith("2000");
 
@@ -144,6 +145,7 @@ namespace GarbeVia.Tests
             string content = File.ReadAllText(path);
             Assert.DoesNotMatch(@"\{[A-Za-z][A-Za-z0-9_]*\}", content);
             Assert.Contains(">" + order.OrderNumber + "<", content);
+            Assert.Contains("Novák &amp; syn", content);
             Assert.Contains(">" + total + "<", content);
             Dictionary<string, double[]> rows = ProductRows(content);
             Assert.Equal(new[] { 120.0, 10 }, rows["1.1"].Take(2));

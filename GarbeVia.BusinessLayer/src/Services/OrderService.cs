@@ -9,6 +9,7 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Security;
 using System.Text;
 using System.Windows;
 using System.Windows.Media;
@@ -142,18 +143,18 @@ namespace GarbeVia.BusinessLayer.Services
             blankTemplate = blankTemplate.Replace("{contactsTitle}", Literals.Contacts);
 
             blankTemplate = blankTemplate.Replace("{buildingType}", GetBuildingTypeLocalization(order.InterfaceCulture, order.BuildingType).BuildingTypeName);
-            blankTemplate = blankTemplate.Replace("{buildingLocation}", order.BuildingLocation);
+            blankTemplate = blankTemplate.Replace("{buildingLocation}", SecurityElement.Escape(order.BuildingLocation));
             blankTemplate = blankTemplate.Replace("{orderNumberTitle}", Literals.OrderNumber);
             blankTemplate = blankTemplate.Replace("{orderNumber}", order.OrderNumber);
-            blankTemplate = blankTemplate.Replace("{investorName}", order.Investor.Name);
+            blankTemplate = blankTemplate.Replace("{investorName}", SecurityElement.Escape(order.Investor.Name));
 
             blankTemplate = blankTemplate.Replace("{productFamilyTitle}", Literals.ProductFamily);
             blankTemplate = blankTemplate.Replace("{productFamily}", order.ProductFamily.Name);
-            blankTemplate = blankTemplate.Replace("{investorPhone}", order.Investor.PhoneNumber);
+            blankTemplate = blankTemplate.Replace("{investorPhone}", SecurityElement.Escape(order.Investor.PhoneNumber));
 
             blankTemplate = blankTemplate.Replace("{productCategoryTitle}", Literals.ProductCategory);
             blankTemplate = blankTemplate.Replace("{productCategory}", order.ProductCategory.Name);
-            blankTemplate = blankTemplate.Replace("{investorEmail}", order.Investor.Email);
+            blankTemplate = blankTemplate.Replace("{investorEmail}", SecurityElement.Escape(order.Investor.Email));
 
             blankTemplate = blankTemplate.Replace("{productDisplayCategoryTitle}", Literals.ProductDisplayCategory);
             blankTemplate = blankTemplate.Replace("{productDisplayCategory}", GetProductDisplayCategoryLocalization(order.InterfaceCulture, order.ProductDisplayCategory).CategoryName);
