@@ -70,7 +70,7 @@ namespace GarbeVia.Tests
         /// The connectivity check keeps its answer for a minute; the tests before and after these expect the
         /// service's real state.
         /// </summary>
-        private static void ForgetConnectivity()
+        internal static void ForgetConnectivity()
         {
             var orders = ServicesRepository.Current.GetService<IOrderService>();
             orders.GetType().GetField("lastCheck", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(orders, DateTime.MinValue);
@@ -358,6 +358,13 @@ namespace GarbeVia.Tests
             Assert.Equal(pdf.Value, Convert.FromBase64String(email.Elements("attachment").First().Value));
             var sent = standIn.Outbox().Single(message => (string)message.Element("subject") == "Objednávka " + order.OrderNumber);
             Assert.Equal(File.ReadAllBytes(rooferXls), Convert.FromBase64String(sent.Element("attachment").Value));
+            // Each check releases its connection: the runtime opens two per server, so a third check would
+            // wait out its timeout and report the service offline.
+            for (int check = 0; check < 3; check++)
+            {
+                StandInProcess.ForgetConnectivity();
+                Assert.True(Orders.IsConnectedToInternet());
+            }
 
             standIn.Stop();
             try

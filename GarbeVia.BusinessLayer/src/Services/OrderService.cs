@@ -2102,7 +2102,7 @@ namespace GarbeVia.BusinessLayer.Services
                 try
                 {
                     WebRequest webReq = WebRequest.Create(Identifiers.ServerEndpoint);
-                    webReq.GetResponse();
+                    webReq.GetResponse().Close();
                     isConnectedToInternet = true;
                 }
                 catch (Exception ex)
