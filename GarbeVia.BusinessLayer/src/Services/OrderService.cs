@@ -2229,6 +2229,7 @@ namespace GarbeVia.BusinessLayer.Services
             }
             catch (Exception)
             {
+                throw;
             }
             
             return result;
