@@ -187,9 +187,9 @@ namespace GarbeVia.PresentationLayer.Components.WizardPages.WizardBase
             var cmbDisplayCategoryBinding = new Binding();
             cmbDisplayCategoryBinding.Mode = BindingMode.TwoWay;
             // Converts between the Order's display category and the localization item shown in the
-            // list, using the default interface culture.
+            // list, using the Order's interface culture, which the list is built for.
             cmbDisplayCategoryBinding.Converter = new ProductDisplayCategoryToProductDisplayCategoriesLocalizationConverter();
-            cmbDisplayCategoryBinding.ConverterParameter = DefaultSettings.DefaultInterfaceCulture;
+            cmbDisplayCategoryBinding.ConverterParameter = Order.InterfaceCulture;
             cmbDisplayCategoryBinding.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
             cmbDisplayCategoryBinding.Path = new System.Windows.PropertyPath("Order.ProductDisplayCategory");
             cmbDisplayCategory.SetBinding(Selector.SelectedItemProperty, cmbDisplayCategoryBinding);
