@@ -243,7 +243,7 @@ namespace GarbeVia.PresentationLayer
                         var pService = ServicesRepository.Current.GetService<IProductService>();
                         // Cell positions count Cell elements in document order, and no
                         // column-index attribute is read: 0 is the catalog number, 1 the name, 2
-                        // the unit, and 3, 5, 7, 9, 11 and 14 hold prices. Other positions are
+                        // the unit, and 3, 5, 7, 9, 11, 14 and 16 hold prices. Other positions are
                         // ignored.
                         for (int i = 0; i < childCells.Count; i++)
                         {
@@ -345,7 +345,7 @@ namespace GarbeVia.PresentationLayer
                             }
 
                             //beton
-                            if (i == 14)
+                            if (i == 16)
                             {
                                 if (childCells[i].InnerText.Length > 0)
                                 {
